@@ -23,7 +23,7 @@ namespace Seagull.InstallWizard
             Wizard.BackEnabled = false;
             // Back and Cancel are turned off on this page, so the wizard cannot be left backwards
             // or cancelled from here.
-            Wizard.FinnishedButtonToNext();
+            Wizard.NextButtonToNext();
             Wizard.ToggleCancelButton(false);
 
             Seagull.InstallWizard.InstallWizard.ShowWindow(Context.WaitDialogProcessName, 0);

@@ -191,22 +191,22 @@ namespace Seagull.InstallWizard
               checkBoxAllLanguages.Checked = Context.Components.Contains(InstallComponent.AllTranslations);
 
               // Each panel shows only at or above its edition level, which relies on the Edition
-              // values rising in order from Starter up to All.
-              panelPrintStation.Visible = Context.Edition >= Edition.Starter;
-              panelSampleFormats.Visible = Context.Edition >= Edition.Starter;
-              panelBatchMaker.Visible = Context.Edition >= Edition.Professional;
-              panelIntegrationBuilder.Visible = Context.Edition >= Edition.Enterprise;
-              panelHistoryExplorer.Visible = Context.Edition >= Edition.Enterprise;
-              panelLicenseServer.Visible = Context.Edition >= Edition.Enterprise;
-              panelPrinterMaestro.Visible = Context.Edition >= Edition.Enterprise;
-              panelReprintConsole.Visible = Context.Edition >= Edition.Enterprise;
-              panelSDK.Visible = Context.Edition >= Edition.Enterprise;
-              panelAdministrationConsole.Visible = Context.Edition >= Edition.Enterprise;
-              panelSystemDatabase.Visible = Context.Edition >= Edition.Enterprise;
+              // values rising in order from Basic up to EnterpriseAutomation.
+              panelPrintStation.Visible = Context.Edition >= InstallEdition.Basic;
+              panelSampleFormats.Visible = Context.Edition >= InstallEdition.Basic;
+              panelBatchMaker.Visible = Context.Edition >= InstallEdition.Professional;
+              panelIntegrationBuilder.Visible = Context.Edition >= InstallEdition.Automation;
+              panelHistoryExplorer.Visible = Context.Edition >= InstallEdition.Automation;
+              panelLicenseServer.Visible = Context.Edition >= InstallEdition.Automation;
+              panelPrinterMaestro.Visible = Context.Edition >= InstallEdition.Automation;
+              panelReprintConsole.Visible = Context.Edition >= InstallEdition.Automation;
+              panelSDK.Visible = Context.Edition >= InstallEdition.Automation;
+              panelAdministrationConsole.Visible = Context.Edition >= InstallEdition.Automation;
+              panelSystemDatabase.Visible = Context.Edition >= InstallEdition.Automation;
 
               // All available components
-              panelLibrarian.Visible = Context.Edition >= Edition.All;
-              panelBPP.Visible = Context.Edition >= Edition.All;
+              panelLibrarian.Visible = Context.Edition >= InstallEdition.EnterpriseAutomation;
+              panelBPP.Visible = Context.Edition >= InstallEdition.EnterpriseAutomation;
           }
 
           // At least one of BarTender, Printer Maestro or License Server must be chosen before

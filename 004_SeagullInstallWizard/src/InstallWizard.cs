@@ -27,6 +27,15 @@ namespace Seagull.InstallWizard
 
         [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
         public static extern bool SetForegroundWindow(nint hWnd);
+
+        /// <summary>
+        /// The nCmdShow codes passed to ShowWindow.
+        /// </summary>
+        public enum WindowShow
+        {
+            Hide = 0
+        }
+
         public void Show()
         {
             // The stored value is a raw window handle. Wrapping it in a NativeWindow gives it the

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
@@ -27,7 +28,7 @@ namespace Seagull.InstallWizard
         private bool _modifyInstall = false;
         private bool _removeInstall = false;
 		private bool  _repairInstall = false;
-        private InstallTypeSelection _installTypeSelection = InstallTypeSelection.EXPRESS;
+        private InstallTypeSelection _installTypeSelection = InstallTypeSelection.BarTender;
         /// <summary>
         /// The default is under the Program Files folder of the running process. A 32-bit process
         /// on 64-bit Windows gets the x86 Program Files folder here.
@@ -68,6 +69,25 @@ namespace Seagull.InstallWizard
         /// trigger to search.
         /// </summary>
         private IntPtr _waitDialogProcessName = IntPtr.Zero;
+        private List<InstallComponent> _components = new List<InstallComponent>();
+        private List<InstallComponent> _installedComponents = new List<InstallComponent>();
+        private List<InstallComponent> _modifyAddComponents = new List<InstallComponent>();
+        private List<InstallComponent> _modifyRemoveComponents = new List<InstallComponent>();
+        /// <summary>
+        /// Like the trial, which installs every component, the top edition is assumed until an
+        /// edition is chosen.
+        /// </summary>
+        private InstallEdition _edition = InstallEdition.EnterpriseAutomation;
+        private bool _customInstall = false;
+        private bool _isSystemDBSetToInstall = false;
+        private bool _is64BitOS = Environment.Is64BitOperatingSystem;
+        private DetectedPKCEdition _detectedPKCEdition = DetectedPKCEdition.None;
+        private DetectedSLS _detectedSLS = DetectedSLS.None;
+        /// <summary>
+        /// Sizes in whole megabytes, as text.
+        /// </summary>
+        private string _installSizeFull = string.Empty;
+        private string _installSizeMin = string.Empty;
 
 		#endregion
 
@@ -383,6 +403,72 @@ namespace Seagull.InstallWizard
             {
                 _waitDialogProcessName = value;
             }
+        }
+        /// <summary>
+        /// The components chosen to be installed.
+        /// </summary>
+        public List<InstallComponent> Components
+        {
+            get { return _components; }
+            set { _components = value; }
+        }
+        /// <summary>
+        /// The components already on the computer.
+        /// </summary>
+        public List<InstallComponent> InstalledComponents
+        {
+            get { return _installedComponents; }
+            set { _installedComponents = value; }
+        }
+        public List<InstallComponent> ModifyAddComponents
+        {
+            get { return _modifyAddComponents; }
+            set { _modifyAddComponents = value; }
+        }
+        public List<InstallComponent> ModifyRemoveComponents
+        {
+            get { return _modifyRemoveComponents; }
+            set { _modifyRemoveComponents = value; }
+        }
+        public InstallEdition Edition
+        {
+            get { return _edition; }
+            set { _edition = value; }
+        }
+        public bool CustomInstall
+        {
+            get { return _customInstall; }
+            set { _customInstall = value; }
+        }
+        public bool ISSystemDBSetToInstall
+        {
+            get { return _isSystemDBSetToInstall; }
+            set { _isSystemDBSetToInstall = value; }
+        }
+        public bool Is64BitOS
+        {
+            get { return _is64BitOS; }
+            set { _is64BitOS = value; }
+        }
+        public DetectedPKCEdition DetectedPKCEdition
+        {
+            get { return _detectedPKCEdition; }
+            set { _detectedPKCEdition = value; }
+        }
+        public DetectedSLS DetectedSLS
+        {
+            get { return _detectedSLS; }
+            set { _detectedSLS = value; }
+        }
+        public string InstallSizeFull
+        {
+            get { return _installSizeFull; }
+            set { _installSizeFull = value; }
+        }
+        public string InstallSizeMin
+        {
+            get { return _installSizeMin; }
+            set { _installSizeMin = value; }
         }
         #endregion
     }

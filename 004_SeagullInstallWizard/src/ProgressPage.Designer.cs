@@ -1,6 +1,6 @@
 namespace Seagull.InstallWizard
 {
-    internal partial class ProgressPage
+    internal partial class ProgressPage : InstallWizardPage
     {
         /// <summary> 
         /// Clean up any resources being used.

@@ -55,7 +55,7 @@ namespace Seagull.InstallWizard
         {
             // OnShow switched the Next button with NextButtonToInstall. This is called on every
             // move back to the previous page.
-            Wizard.FinnishedButtonToNext();
+            Wizard.NextButtonToNext();
             return true;
         }
 
@@ -73,10 +73,10 @@ namespace Seagull.InstallWizard
             AppendTitleLine(Properties.Resources.ReadyToInstallInstallationPath);
             AppendDescriptionLine(Context.InstallPath);
 
-            // This relies on enum order: only editions whose numeric value is above Viewer get the
+            // This relies on enum order: only editions whose numeric value is above OEM get the
             // account section. An Ultralite install never shows it. A null or empty user name is
             // shown as the local system account.
-            if ((int)Context.Edition > (int)Edition.Viewer && !Context.IsUltralite)
+            if ((int)Context.Edition > (int)InstallEdition.OEM && !Context.IsUltralite)
             {
                 AppendTitleLine(Properties.Resources.ReadyToInstallUserAccount);
                 if (string.IsNullOrEmpty(Context.AccountUserName))

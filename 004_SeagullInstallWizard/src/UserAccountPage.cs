@@ -68,7 +68,7 @@ namespace Seagull.InstallWizard
             if(accountPageSelect.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 Context.CreateAccount = false;
-                Wizard.clickNextForUser();
+                Wizard.ClickNextForUser();
             }
         }
         /// <summary>
@@ -82,7 +82,7 @@ namespace Seagull.InstallWizard
             if(createUserForm.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 Context.CreateAccount = true;
-                Wizard.clickNextForUser();
+                Wizard.ClickNextForUser();
             }
         }
         #endregion

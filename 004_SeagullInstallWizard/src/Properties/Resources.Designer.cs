@@ -47,6 +47,32 @@ namespace Seagull.InstallWizard.Properties {
             }
         }
         
+        internal static string ActivationPageAlreadyActivated {
+            get {
+                return ResourceManager.GetString("ActivationPageAlreadyActivated", resourceCulture);
+            }
+        }
+        
+        internal static string ActivationPageTitle {
+            get {
+                return ResourceManager.GetString("ActivationPageTitle", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap AdministrationConsole {
+            get {
+                object obj = ResourceManager.GetObject("AdministrationConsole", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap AllLanguages {
+            get {
+                object obj = ResourceManager.GetObject("AllLanguages", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static string ApplicationName {
             get {
                 return ResourceManager.GetString("ApplicationName", resourceCulture);
@@ -56,6 +82,13 @@ namespace Seagull.InstallWizard.Properties {
         internal static string BackupFormatsSettingsPageTitle {
             get {
                 return ResourceManager.GetString("BackupFormatsSettingsPageTitle", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BarTender {
+            get {
+                object obj = ResourceManager.GetObject("BarTender", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -191,6 +224,20 @@ namespace Seagull.InstallWizard.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap BatchMaker {
+            get {
+                object obj = ResourceManager.GetObject("BatchMaker", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BPP {
+            get {
+                object obj = ResourceManager.GetObject("BPP", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static string ComponentAdministrationConsole {
             get {
                 return ResourceManager.GetString("ComponentAdministrationConsole", resourceCulture);
@@ -206,6 +253,12 @@ namespace Seagull.InstallWizard.Properties {
         internal static string ComponentBarTender {
             get {
                 return ResourceManager.GetString("ComponentBarTender", resourceCulture);
+            }
+        }
+        
+        internal static string ComponentBatchMaker {
+            get {
+                return ResourceManager.GetString("ComponentBatchMaker", resourceCulture);
             }
         }
         
@@ -236,6 +289,12 @@ namespace Seagull.InstallWizard.Properties {
         internal static string ComponentLibrarian {
             get {
                 return ResourceManager.GetString("ComponentLibrarian", resourceCulture);
+            }
+        }
+        
+        internal static string ComponentLicenseServer {
+            get {
+                return ResourceManager.GetString("ComponentLicenseServer", resourceCulture);
             }
         }
         
@@ -323,9 +382,21 @@ namespace Seagull.InstallWizard.Properties {
             }
         }
         
+        internal static string EditionBasic {
+            get {
+                return ResourceManager.GetString("EditionBasic", resourceCulture);
+            }
+        }
+        
         internal static string EditionEnterprise {
             get {
                 return ResourceManager.GetString("EditionEnterprise", resourceCulture);
+            }
+        }
+        
+        internal static string EditionEnterpriseAutomation {
+            get {
+                return ResourceManager.GetString("EditionEnterpriseAutomation", resourceCulture);
             }
         }
         
@@ -413,6 +484,13 @@ namespace Seagull.InstallWizard.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap HistoryExplorer {
+            get {
+                object obj = ResourceManager.GetObject("HistoryExplorer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static string InstallingPageDescription {
             get {
                 return ResourceManager.GetString("InstallingPageDescription", resourceCulture);
@@ -497,6 +575,20 @@ namespace Seagull.InstallWizard.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap IntegrationBuilder {
+            get {
+                object obj = ResourceManager.GetObject("IntegrationBuilder", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Librarian {
+            get {
+                object obj = ResourceManager.GetObject("Librarian", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static string LicenseAgreementMessage {
             get {
                 return ResourceManager.GetString("LicenseAgreementMessage", resourceCulture);
@@ -506,6 +598,13 @@ namespace Seagull.InstallWizard.Properties {
         internal static string LicenseAgreementPageTitle {
             get {
                 return ResourceManager.GetString("LicenseAgreementPageTitle", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap LicenseServer {
+            get {
+                object obj = ResourceManager.GetObject("LicenseServer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -553,6 +652,20 @@ namespace Seagull.InstallWizard.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap PrinterMaestro {
+            get {
+                object obj = ResourceManager.GetObject("PrinterMaestro", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap PrintStation {
+            get {
+                object obj = ResourceManager.GetObject("PrintStation", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static string ReadyToInstallComponentsToInstall {
             get {
                 return ResourceManager.GetString("ReadyToInstallComponentsToInstall", resourceCulture);
@@ -586,6 +699,20 @@ namespace Seagull.InstallWizard.Properties {
         internal static string RegistrationPageTitle {
             get {
                 return ResourceManager.GetString("RegistrationPageTitle", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ReprintConsole {
+            get {
+                object obj = ResourceManager.GetObject("ReprintConsole", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap SDK {
+            get {
+                object obj = ResourceManager.GetObject("SDK", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -634,6 +761,13 @@ namespace Seagull.InstallWizard.Properties {
         internal static string SQLInstallFailureMessage {
             get {
                 return ResourceManager.GetString("SQLInstallFailureMessage", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap SystemDatabase {
+            get {
+                object obj = ResourceManager.GetObject("SystemDatabase", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
