@@ -1,6 +1,12 @@
 namespace Seagull.BarTender.Librarian
 {
     /// <summary>
+    /// Base of the options of each library operation.
+    /// </summary>
+    public class TransactionOptions
+    { }
+
+    /// <summary>
     /// Every option here defaults to false and Name to null until set.
     /// </summary>
     public class AddOptions : TransactionOptions

@@ -315,31 +315,31 @@ namespace Seagull.BarTender.Print
     {
         /// <event>Occurs when the comment of one printer is changed.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.PrinterEventArgs> PrinterCommentChanged;
+        event EventHandler<PrinterEventArgs> PrinterCommentChanged;
 
         /// <event>Occurs when a printer is deleted.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.PrinterEventArgs> PrinterDeleted;
+        event EventHandler<PrinterEventArgs> PrinterDeleted;
         
         /// <event>Occurs when the location of one printer is changed.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.PrinterEventArgs> PrinterLocationChanged;
+        event EventHandler<PrinterEventArgs> PrinterLocationChanged;
 
         /// <event>Occurs when the printer port is changed.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.PrinterEventArgs> PrinterPortChanged;
+        event EventHandler<PrinterEventArgs> PrinterPortChanged;
 
         /// <event>Occurs when the printer is renamed.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.PrinterEventArgs> PrinterRenamed;
+        event EventHandler<PrinterEventArgs> PrinterRenamed;
         
         /// <event>Occurs when the status of printer is changed.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.PrinterEventArgs> PrinterStatusChanged;
+        event EventHandler<PrinterEventArgs> PrinterStatusChanged;
 
         /// <event>Occurs when an error occurs in printer monitor.</event>
         /// <since>10.4</since>
-        event EventHandler<Seagull.BarTender.Print.PrintServer.MonitorErrorEventArgs> PrinterMonitorErrorOccurred;
+        event EventHandler<MonitorErrorEventArgs> PrinterMonitorErrorOccurred;
     }
 
     /// <summary>

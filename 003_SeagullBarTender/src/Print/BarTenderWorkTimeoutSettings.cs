@@ -65,15 +65,15 @@ namespace Seagull.BarTender.Print
 
             // Defaults are added only when no entry exists, so a numeric-suffix override survives;
             // a named variable that parses replaces any earlier value.
-            SetWorktTimeout((int) HeartbeatData.WorkType.ExecuteXMLScript, "SGO_BarTenderWorkTimeout__ExecuteXMLScriptSeconds", DefaultExecuteXMLScriptSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.PreStart, "SGO_BarTenderWorkTimeout__PreStartSeconds", DefaultPreStartSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.OpenFiles, "SGO_BarTenderWorkTimeout__OpenFileSeconds", DefaultOpenFileSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.SaveFiles, "SGO_BarTenderWorkTimeout__SaveFileSeconds", DefaultSaveFileSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.PrintSubWork, "SGO_BarTenderWorkTimeout__PrintSubWorkSeconds", DefaultPrintSubWorkSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.ExecuteScript, "SGO_BarTenderWorkTimeout__ExecuteScriptSeconds", DefaultExecuteScriptSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.ExecuteDocumentActions, "SGO_BarTenderWorkTimeout__ExecuteDocumentActionsSeconds", DefaultExecuteDocumentActionsSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.SendPrintCode, "SGO_BarTenderWorkTimeout__SendPrintCodeSeconds", DefaultSendPrintCodeSeconds);
-            SetWorktTimeout((int) HeartbeatData.WorkType.PrintJob, "SGO_BarTenderWorkTimeout__PrintJobSeconds", DefaultPrintJobWorkSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.ExecuteXMLScript, "SGO_BarTenderWorkTimeout__ExecuteXMLScriptSeconds", DefaultExecuteXMLScriptSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.PreStart, "SGO_BarTenderWorkTimeout__PreStartSeconds", DefaultPreStartSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.OpenFile, "SGO_BarTenderWorkTimeout__OpenFileSeconds", DefaultOpenFileSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.SaveFile, "SGO_BarTenderWorkTimeout__SaveFileSeconds", DefaultSaveFileSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.PrintSubWork, "SGO_BarTenderWorkTimeout__PrintSubWorkSeconds", DefaultPrintSubWorkSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.ExecuteScript, "SGO_BarTenderWorkTimeout__ExecuteScriptSeconds", DefaultExecuteScriptSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.ExecuteDocumentActions, "SGO_BarTenderWorkTimeout__ExecuteDocumentActionsSeconds", DefaultExecuteDocumentActionsSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.SendPrintCode, "SGO_BarTenderWorkTimeout__SendPrintCodeSeconds", DefaultSendPrintCodeSeconds);
+            SetWorktTimeout((int) BarTenderWorkType.PrintJob, "SGO_BarTenderWorkTimeout__PrintJobSeconds", DefaultPrintJobWorkSeconds);
             
             // Unset or unparsable leaves WorkInBetweenTimeout null, so GetWorkInBetweenTimeout
             // returns the caller's default.

@@ -16,34 +16,34 @@ namespace Seagull.BarTender.Print {
 
         /// <event>Occurs when printer job is cancelled.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.PrintJobEventArgs> JobCancelled;
+        event EventHandler<PrintJobEventArgs> JobCancelled;
 
         /// <event>Occurs when printer job render meet error.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.PrintJobEventArgs> JobErrorOccurred;
+        event EventHandler<PrintJobEventArgs> JobErrorOccurred;
 
         /// <event>Occurs when printer job is paused.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.PrintJobEventArgs> JobPaused;
+        event EventHandler<PrintJobEventArgs> JobPaused;
         
         /// <event>Occurs when printer job is resumed.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.PrintJobEventArgs> JobResumed;
+        event EventHandler<PrintJobEventArgs> JobResumed;
         
         /// <event>Occurs when printer job is restarted.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.PrintJobEventArgs> JobRestarted;
+        event EventHandler<PrintJobEventArgs> JobRestarted;
 
         /// <event>Occurs when printer job is sent.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.JobSentEventArgs> JobSent;
+        event EventHandler<JobSentEventArgs> JobSent;
 
         /// <event>Occurs when printer job is queued.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.PrintJobEventArgs> JobQueued;
+        event EventHandler<PrintJobEventArgs> JobQueued;
 
         /// <event>Occurs when an error occurs in printer job monitor.</event>
         /// <since>10.4</since>
-        event EventHandler<PrintServer.MonitorErrorEventArgs> JobMonitorErrorOccurred;
+        event EventHandler<MonitorErrorEventArgs> JobMonitorErrorOccurred;
     }
 }

@@ -35,7 +35,7 @@ namespace Seagull.BarTender.Print
 		{
 			m_sText = message.Message;
 			m_id = message.Number;
-			m_severity = message.Severity;
+			m_severity = (MessageSeverity)Enum.Parse(typeof(MessageSeverity), message.Severity.ToString().Substring("btMsgSeverity".Length));
 			m_sCategory = message.TypeText;
 			global::BarTender.Verification btverify = message.Verification;
 			m_verification = new Verification(btverify);

@@ -17,7 +17,7 @@ namespace Seagull.BarTender.Print
         {
             // ComputerName is copied as given and may be null or empty.
             m_computerName = errorInfo.ComputerName;
-            m_errorType = errorInfo.Type;
+            m_errorType = (MonitorErrorType)errorInfo.Type;
             // The message is fixed from the error type once, here, so Message and ErrorType always
             // agree; any value without its own case, including a newly added one, falls to the
             // default text.

@@ -52,7 +52,7 @@ namespace Seagull.BarTender.Print
             m_status = eventInfo.PrinterStatus;
             // Severity is taken as its own field next to the status text, so handlers can act on
             // the level without parsing the status string.
-            m_statusSeverity = eventInfo.PrinterStatusSeverity;
+            m_statusSeverity = (PrinterStatusSeverity)eventInfo.PrinterStatusSeverity;
             // The printer argument is stored as passed, with no check, so whatever was given, null
             // included, is what the Printer property returns.
             m_printer = printer;

@@ -96,11 +96,11 @@ namespace Seagull.BarTender.Print
         {
             get
             {
-                return m_window.WindowState;
+                return (State)m_window.WindowState;
             }
             set
             {
-                m_window.WindowState = value;
+                m_window.WindowState = (global::BarTender.BtWindowState)value;
             }
         }
 
@@ -163,11 +163,11 @@ namespace Seagull.BarTender.Print
         {
             get
             {
-                return m_btApp.VisibleWindows;
+                return (VisibleWindows)m_btApp.VisibleWindows;
             }
             set
             {
-                m_btApp.VisibleWindows = value;
+                m_btApp.VisibleWindows = (global::BarTender.BtVisibleWindows)value;
             }
         }
         /// <summary>
