@@ -37,6 +37,7 @@ namespace Seagull.InstallWizard
         {
             textBoxLocation.Text = _textBoxPath.Text;
             treeViewDirectory.Nodes.Clear();
+            treeViewDirectory.PathSeparator = Path.DirectorySeparatorChar.ToString();
 
             DriveInfo[] allDrives = DriveInfo.GetDrives();
             int numberOfDrives = 0;
@@ -57,20 +58,20 @@ namespace Seagull.InstallWizard
                 }
                 
             }
-            // "C:\Program Files\App" gives {"C:", "Program Files", "App"}. The walk below starts
-            // at index 1 to skip the drive.
-            string[] installPathArray = _installPath.Split("\\".ToCharArray(), StringSplitOptions.RemoveEmptyEntries); //Split the install path into an array
+            // The folders below the drive: "C:\Program Files\App" gives {"Program Files", "App"},
+            // "/opt/App" gives {"opt", "App"}.
+            string[] installPathArray = _installPath.Substring(Path.GetPathRoot(_installPath).Length).Split("\\/".ToCharArray(), StringSplitOptions.RemoveEmptyEntries); //Split the install path into an array
             PopulateTreeView(Path.GetPathRoot(_installPath), treeViewDirectory.Nodes[installDriveNode - 1]);
             treeViewDirectory.SelectedNode = treeViewDirectory.Nodes[installDriveNode - 1];
 
             Boolean folderFound = false;
             TreeNode previousTreeNode = null;
-            if (installPathArray.Length > 1)
+            if (installPathArray.Length > 0)
             {
                 // Each SelectedNode assignment raises AfterSelect, which fills that node's
                 // children from disk. That is why the next segment is searched among real
                 // subfolders.
-                for (int i = 1; i < installPathArray.Length; i++)
+                for (int i = 0; i < installPathArray.Length; i++)
                 {
                     foreach (TreeNode node in treeViewDirectory.SelectedNode.Nodes)
                     {
@@ -133,9 +134,9 @@ namespace Seagull.InstallWizard
                             // listed.
                             try
                             {
-                                // Keeps the text after the last backslash. For example,
-                                // "C:\Data\Labels" gives "Labels".
-                                directoryName = subDirectory.Substring(subDirectory.LastIndexOf('\\') + 1, subDirectory.Length - subDirectory.LastIndexOf('\\') - 1);
+                                // Keeps the last folder name. For example, "C:\Data\Labels"
+                                // gives "Labels".
+                                directoryName = Path.GetFileName(subDirectory);
                                 if (!parentNode.Nodes.ContainsKey(directoryName))
                                 {
                                     TreeNode subDirectoryNode = new TreeNode(directoryName);
@@ -168,20 +169,19 @@ namespace Seagull.InstallWizard
             {
                 return;
             }
-            String[] installPathArray = textBoxLocation.Text.Split("\\".ToCharArray(), StringSplitOptions.RemoveEmptyEntries); //Split the install path into an array
             // Assumes the text box holds the path of the node being renamed, which AfterSelect set
             // when that node was selected. Example: renaming "C:\Data\New Folder" to "Labels"
             // gives "C:\Data\Labels".
-            installPathArray[installPathArray.Length - 1] = e.Label; // Set the last directory in the array to the label value
-            textBoxLocation.Text = String.Join("\\", installPathArray); //Join the array back and set to the textbox.
+            textBoxLocation.Text = Path.Combine(Path.GetDirectoryName(textBoxLocation.Text), e.Label); // Replace the last directory by the label value
         }
 
         private void treeViewDirectory_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // The drive node text already ends in a backslash, so FullPath joins "C:\" and "Data"
-            // as "C:\\Data". The Replace turns that into "C:\Data".
-            textBoxLocation.Text = treeViewDirectory.SelectedNode.FullPath.Replace("\\\\", "\\");
-            PopulateTreeView(treeViewDirectory.SelectedNode.FullPath.Replace("\\\\", "\\"), treeViewDirectory.SelectedNode);
+            // The drive node text already ends in a separator, so FullPath joins "C:\" and "Data"
+            // as "C:\\Data" (and "/" and "opt" as "//opt"). The Replace turns that into "C:\Data".
+            string separator = treeViewDirectory.PathSeparator;
+            textBoxLocation.Text = treeViewDirectory.SelectedNode.FullPath.Replace(separator + separator, separator);
+            PopulateTreeView(treeViewDirectory.SelectedNode.FullPath.Replace(separator + separator, separator), treeViewDirectory.SelectedNode);
             e.Node.Expand();
         }
 

@@ -1,0 +1,133 @@
+/* Stand-in for the install wizard's native helper library (InstallerSupport.dll: ValidatePassword,
+   GetDWORDRegKey). Both answer, at each call, from a settings file: the path in the environment
+   variable INSTALLERSUPPORT_STUB_CONFIG, else installersupport.ini beside this library. Its
+   [PasswordPolicy] section is the machine's password policy; every other section is a registry key
+   of the local machine, holding DWORD values. The format is described in installersupport.ini.
+   Strings arrive as UTF-16 (CharSet.Unicode). */
+#define _GNU_SOURCE
+#include <ctype.h>
+#include <dlfcn.h>
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <strings.h>
+
+#define NERR_PASSWORD_TOO_SHORT 2245
+#define NERR_PASSWORD_NOT_COMPLEX_ENOUGH 2705
+
+static void to_utf8(const uint16_t *s, char *out, size_t size)
+{
+    size_t n = 0;
+    while (s && *s && n + 5 < size) {
+        uint32_t c = *s++;
+        if (c >= 0xD800 && c < 0xDC00 && *s >= 0xDC00 && *s < 0xE000)
+            c = 0x10000 + ((c - 0xD800) << 10) + (*s++ - 0xDC00);
+        if (c < 0x80) {
+            out[n++] = c;
+        } else if (c < 0x800) {
+            out[n++] = 0xC0 | c >> 6;
+            out[n++] = 0x80 | (c & 0x3F);
+        } else if (c < 0x10000) {
+            out[n++] = 0xE0 | c >> 12;
+            out[n++] = 0x80 | (c >> 6 & 0x3F);
+            out[n++] = 0x80 | (c & 0x3F);
+        } else {
+            out[n++] = 0xF0 | c >> 18;
+            out[n++] = 0x80 | (c >> 12 & 0x3F);
+            out[n++] = 0x80 | (c >> 6 & 0x3F);
+            out[n++] = 0x80 | (c & 0x3F);
+        }
+    }
+    out[n] = 0;
+}
+
+static const char *config_path(char *buf, size_t size)
+{
+    const char *env = getenv("INSTALLERSUPPORT_STUB_CONFIG");
+    Dl_info self;
+    const char *slash;
+
+    if (env && *env)
+        return env;
+    if (dladdr((void *)config_path, &self) && self.dli_fname && (slash = strrchr(self.dli_fname, '/'))) {
+        snprintf(buf, size, "%.*s/installersupport.ini", (int)(slash - self.dli_fname), self.dli_fname);
+        return buf;
+    }
+    return "installersupport.ini";
+}
+
+static char *trim(char *s)
+{
+    char *end;
+    while (isspace((unsigned char)*s))
+        s++;
+    end = s + strlen(s);
+    while (end > s && isspace((unsigned char)end[-1]))
+        *--end = 0;
+    return s;
+}
+
+/* The number set for name in section (both compared without regard to case), else fallback. */
+static long setting(const char *section, const char *name, long fallback)
+{
+    char path[4096], line[4096];
+    int inside = 0;
+    long value = fallback;
+    FILE *f;
+
+    if (!(f = fopen(config_path(path, sizeof path), "r")))
+        return fallback;
+    while (fgets(line, sizeof line, f)) {
+        char *s = trim(line), *eq;
+        if (*s == '[') {
+            char *end = strrchr(s, ']');
+            if (end)
+                *end = 0;
+            inside = end && strcasecmp(trim(s + 1), section) == 0;
+            continue;
+        }
+        if (!inside || *s == '#' || *s == ';' || !(eq = strchr(s, '=')))
+            continue;
+        *eq = 0;
+        if (strcasecmp(trim(s), name) == 0)
+            value = strtol(trim(eq + 1), NULL, 0);
+    }
+    fclose(f);
+    return value;
+}
+
+/* 0 when the password meets the policy, else the reason it does not, as the network API numbers it. */
+uint32_t ValidatePassword(const uint16_t *password)
+{
+    int length = 0, upper = 0, lower = 0, digit = 0, other = 0;
+
+    for (const uint16_t *c = password; c && *c; c++) {
+        if (*c >= 0xDC00 && *c < 0xE000)
+            continue;    /* second half of a character already counted */
+        length++;
+        if (*c >= 'A' && *c <= 'Z')
+            upper = 1;
+        else if (*c >= 'a' && *c <= 'z')
+            lower = 1;
+        else if (*c >= '0' && *c <= '9')
+            digit = 1;
+        else
+            other = 1;
+    }
+    if (length < setting("PasswordPolicy", "MinimumLength", 8))
+        return NERR_PASSWORD_TOO_SHORT;
+    if (upper + lower + digit + other < setting("PasswordPolicy", "MinimumKinds", 3))
+        return NERR_PASSWORD_NOT_COMPLEX_ENOUGH;
+    return 0;
+}
+
+/* The DWORD value strValueName of the local machine's key pKeyName; 0 when either is absent. */
+uint32_t GetDWORDRegKey(const uint16_t *pKeyName, const uint16_t *strValueName)
+{
+    char key[1024], name[1024];
+
+    to_utf8(pKeyName, key, sizeof key);
+    to_utf8(strValueName, name, sizeof name);
+    return (uint32_t)setting(key, name, 0);
+}
