@@ -116,7 +116,7 @@ namespace Seagull.ColorPicker
             GSUpDown.Value = 0;
             BLUpDown.Value = 0;
             // A null colour, or any model other than HSL, opens in RGB mode.
-            colorModelComboBox.SelectedIndex = (color != null && color.ColorModel == ManagedColorData.ColorModelType.HSL) ? 1 : 0;
+            colorModelComboBox.SelectedIndex = (color != null && color.ColorModel == ManagedColorData.ColorModelType.ColorModelHSL) ? 1 : 0;
             UpdateControlsForColorModel();
             SelectedColor = color;
 
@@ -145,9 +145,9 @@ namespace Seagull.ColorPicker
             _isUpdating = false;
 
             // When the model switches, the colour is rebuilt from the values now shown, so
-            // SelectedColor takes on the newly chosen model. Undefined and Unknown colours are
+            // SelectedColor takes on the newly chosen model. Colours with no model (CMS_None) are
             // left as they are, and only the model event is raised for them.
-            if ((SelectedColor != null) && (SelectedColor.ColorModel != ManagedColorData.ColorModelType.Undefined) && (SelectedColor.ColorModel != ManagedColorData.ColorModelType.Unknown))
+            if ((SelectedColor != null) && (SelectedColor.ColorModel != ManagedColorData.ColorModelType.CMS_None))
             {
                 if (colorModelComboBox.SelectedIndex == 0)
                 {
@@ -283,14 +283,14 @@ namespace Seagull.ColorPicker
                 {
                     // HSL values already stored are used directly so they do not drift through a
                     // round trip to RGB. Colours of any other model leave the fields untouched.
-                    if (SelectedColor.ColorModel == ManagedColorData.ColorModelType.HSL) // We already have H, S and L values.
+                    if (SelectedColor.ColorModel == ManagedColorData.ColorModelType.ColorModelHSL) // We already have H, S and L values.
                     {
                         SelectedColor.GetHSL(out var H, out var S, out var L);
                         RHUpDown.Value = (decimal)H;
                         GSUpDown.Value = (decimal)S;
                         BLUpDown.Value = (decimal)L;
                     }
-                    else if (SelectedColor.ColorModel == ManagedColorData.ColorModelType.RGB) // we have to convert RGB -> HSL
+                    else if (SelectedColor.ColorModel == ManagedColorData.ColorModelType.ColorModelRGB) // we have to convert RGB -> HSL
                     {
                         ColorUtility.ColorUtility.ConvertRGBToHSL(SelectedColor.RGB, out var H, out var S, out var L);
                         RHUpDown.Value = (decimal)H;
