@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Linq;
+using Seagull.PANTONE.ColorUtility;
 
 namespace Seagull.ColorUtility
 {
@@ -29,6 +31,8 @@ namespace Seagull.ColorUtility
         private double _lightness;
         private string _name = string.Empty;
         private string _friendlyName = string.Empty;
+        private string _colorLibraryName = string.Empty;
+        private string _filterName = string.Empty;
 
         /// <summary>
         /// A black colour with no model.
@@ -54,6 +58,8 @@ namespace Seagull.ColorUtility
             _lightness = other._lightness;
             _name = other._name;
             _friendlyName = other._friendlyName;
+            _colorLibraryName = other._colorLibraryName;
+            _filterName = other._filterName;
             NoneOrAuto = other.NoneOrAuto;
         }
 
@@ -120,6 +126,37 @@ namespace Seagull.ColorUtility
             _lightness = lightness;
         }
 
+        /// <summary>
+        /// Makes this the PANTONE colour of that name in the book of that library and filter; its RGB
+        /// comes from the book (and stays as it was when no book has the colour).
+        /// </summary>
+        public void SetPANTONE(string colorLibraryName, string filterName, string name, string friendlyName)
+        {
+            var colorData = PANTONEColorUtility.GetPANTONEColorBookListToBeDisplayed()
+                .Where(colorBook => string.Equals(colorBook.ColorLibraryName, colorLibraryName, StringComparison.OrdinalIgnoreCase) &&
+                                    string.Equals(colorBook.FilterName, filterName, StringComparison.OrdinalIgnoreCase))
+                .SelectMany(colorBook => colorBook.PANTONEColorDataList)
+                .FirstOrDefault(color => string.Equals(color.Name, name, StringComparison.OrdinalIgnoreCase));
+
+            SetRGB(colorData?.RGB ?? _rgb, ColorModelType.PANTONEColorModel);
+            ColorUtility.ConvertRGBToHSL(_rgb, out _hue, out _saturation, out _lightness);
+            _colorLibraryName = colorLibraryName ?? string.Empty;
+            _filterName = filterName ?? string.Empty;
+            _name = name ?? string.Empty;
+            _friendlyName = friendlyName ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The PANTONE colour's library, filter, name and friendly name; "" for a colour of another model.
+        /// </summary>
+        public void GetPANTONEStrings(out string colorLibraryName, out string filterName, out string name, out string friendlyName)
+        {
+            colorLibraryName = _colorLibraryName;
+            filterName = _filterName;
+            name = _name;
+            friendlyName = _friendlyName;
+        }
+
         public void GetHSL(out double hue, out double saturation, out double lightness)
         {
             hue = _hue;
@@ -155,7 +192,9 @@ namespace Seagull.ColorUtility
                 (_colorModel == other._colorModel && _rgb == other._rgb &&
                  _hue == other._hue && _saturation == other._saturation && _lightness == other._lightness &&
                  string.Equals(_name, other._name, StringComparison.OrdinalIgnoreCase) &&
-                 string.Equals(_friendlyName, other._friendlyName, StringComparison.OrdinalIgnoreCase));
+                 string.Equals(_friendlyName, other._friendlyName, StringComparison.OrdinalIgnoreCase) &&
+                 string.Equals(_colorLibraryName, other._colorLibraryName, StringComparison.OrdinalIgnoreCase) &&
+                 string.Equals(_filterName, other._filterName, StringComparison.OrdinalIgnoreCase));
         }
 
         public override int GetHashCode()
@@ -169,6 +208,8 @@ namespace Seagull.ColorUtility
             _colorModel = colorModel;
             _name = string.Empty;
             _friendlyName = string.Empty;
+            _colorLibraryName = string.Empty;
+            _filterName = string.Empty;
             NoneOrAuto = false;
         }
     }

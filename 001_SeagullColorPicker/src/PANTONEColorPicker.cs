@@ -136,14 +136,15 @@ namespace Seagull.ColorPicker
             // The field is assigned before the early return, so while the 'Mixed' entry is
             // selected _selectedColorBook is the dummy book, which
             // CreateManagedColorDataFromPantoneColor relies on to look up the real filter name.
-            if (_selectedColorBook == _dummyColorBookForMixed || _ignoreComboBoxSelection)
+            if (_selectedColorBook == null || _selectedColorBook == _dummyColorBookForMixed || _ignoreComboBoxSelection)
             {
                 // Selecting the dummy book or a programmatic selection during search must not
-                // replace the search results in the list box.
+                // replace the search results in the list box; nor may removing the selected dummy
+                // book, which leaves no selection (mono raises this event for it).
                 return;
             }
             // Leaving mixed mode removes the dummy entry from the combo box; removal can change
-            // the selection and re-enter this handler.
+            // the selection and re-enter this handler, which then returns above.
             SetMixedMode(false);
             colorSearchTextBox.Text = Properties.Resources.ColorSearchText;
             colorSearchTextBox.ForeColor = _searchForegroundColor;
@@ -523,6 +524,8 @@ namespace Seagull.ColorPicker
                 // If the results contains colors from multiple color books
                 // then display results with color book name.
                 SetMixedMode(searchAcrossColorBooks);
+                // The rows were drawn before the mode was known: redraw them with or without the book names.
+                colorDataListBox.Invalidate();
 
                 // If the search results are from a single color book
                 // then select the color book.
