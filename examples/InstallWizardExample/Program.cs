@@ -16,7 +16,7 @@ namespace InstallWizardExample
 		private static void Main(string[] args)
 		{
 			var wizard = new InstallWizard();
-			wizard.ProductName = "Seagull Suite";
+			wizard.ProductName = "Sample Suite";
 			wizard.MajorVersion = "11.1";
 			wizard.FullVersion = "11.1.2";
 			wizard.InstallPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Seagull");

@@ -27,7 +27,7 @@ namespace Seagull.Services.SecuritySettings.Contracts
 	public enum SecurityApplication
 	{
 		None,
-		BarTender,
+		Designer,
 		Reprint
 	}
 
@@ -41,7 +41,7 @@ namespace Seagull.Services.SecuritySettings.Contracts
 			switch (permission)
 			{
 				case SecurityPermission.Execute:
-					return SecurityApplication.BarTender;
+					return SecurityApplication.Designer;
 				case SecurityPermission.PrintJobReprint:
 					return SecurityApplication.Reprint;
 				default:
