@@ -8,7 +8,8 @@ namespace InstallWizardExample
 	/// Plays the setup program: sets what setup knows, shows the wizard, and prints the choices it
 	/// reads back.
 	/// usage: InstallWizardExample [--modify] [--remove] [--deactivate] [--post-install]
-	///        [--interrupted] [--installed VERSION] [--path DIR] [--language LCID]
+	///        [--interrupted] [--installed VERSION] [--previous None|OlderVersion|NewerVersion|SameVersion]
+	///        [--path DIR] [--language LCID]
 	/// </summary>
 	internal static class Program
 	{
@@ -32,6 +33,7 @@ namespace InstallWizardExample
 					case "--post-install": wizard.IsPostInstall = true; break;
 					case "--interrupted": wizard.SetupInterrupted = true; break;
 					case "--installed": wizard.InstalledVersion = args[++i]; break;
+					case "--previous": wizard.PreviousInstall = (PreviousInstallType)Enum.Parse(typeof(PreviousInstallType), args[++i]); break;
 					case "--path": wizard.InstallPath = args[++i]; break;
 					case "--language": wizard.InstallLanguage = args[++i]; break;
 					default:
