@@ -428,7 +428,8 @@ namespace Seagull.InstallWizard
 
         /// <summary>
         /// A LinkLabel shows a hand cursor over its link, so the default cursor means the click
-        /// landed on the plain text.
+        /// landed on the plain text. Mono sets the hand as the label's own cursor and leaves
+        /// Cursor.Current as it is, so both are read.
         /// </summary>
         private void linkLabelLicenseAgreement_Click(object sender, EventArgs e)
         {
@@ -436,7 +437,7 @@ namespace Seagull.InstallWizard
             // If it is over a hyperlink, we want to ignore this event and
             // use the LinkLabelLinkClickedEventHandler instead.
 
-            if (System.Windows.Forms.Cursor.Current == System.Windows.Forms.Cursors.Default)
+            if (System.Windows.Forms.Cursor.Current == System.Windows.Forms.Cursors.Default && linkLabelLicenseAgreement.Cursor != System.Windows.Forms.Cursors.Hand)
             {
                 checkBoxEULA.Checked = !checkBoxEULA.Checked;
                 // The EULA handler does not touch the Next/Install text, so it is refreshed here.
