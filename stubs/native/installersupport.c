@@ -4,69 +4,10 @@
    [PasswordPolicy] section is the machine's password policy; every other section is a registry key
    of the local machine, holding DWORD values. The format is described in installersupport.ini.
    Strings arrive as UTF-16 (CharSet.Unicode). */
-#define _GNU_SOURCE
-#include <ctype.h>
-#include <dlfcn.h>
-#include <stdint.h>
-#include <stdio.h>
-#include <stdlib.h>
-#include <string.h>
-#include <strings.h>
+#include "stubconfig.h"
 
 #define NERR_PASSWORD_TOO_SHORT 2245
 #define NERR_PASSWORD_NOT_COMPLEX_ENOUGH 2705
-
-static void to_utf8(const uint16_t *s, char *out, size_t size)
-{
-    size_t n = 0;
-    while (s && *s && n + 5 < size) {
-        uint32_t c = *s++;
-        if (c >= 0xD800 && c < 0xDC00 && *s >= 0xDC00 && *s < 0xE000)
-            c = 0x10000 + ((c - 0xD800) << 10) + (*s++ - 0xDC00);
-        if (c < 0x80) {
-            out[n++] = c;
-        } else if (c < 0x800) {
-            out[n++] = 0xC0 | c >> 6;
-            out[n++] = 0x80 | (c & 0x3F);
-        } else if (c < 0x10000) {
-            out[n++] = 0xE0 | c >> 12;
-            out[n++] = 0x80 | (c >> 6 & 0x3F);
-            out[n++] = 0x80 | (c & 0x3F);
-        } else {
-            out[n++] = 0xF0 | c >> 18;
-            out[n++] = 0x80 | (c >> 12 & 0x3F);
-            out[n++] = 0x80 | (c >> 6 & 0x3F);
-            out[n++] = 0x80 | (c & 0x3F);
-        }
-    }
-    out[n] = 0;
-}
-
-static const char *config_path(char *buf, size_t size)
-{
-    const char *env = getenv("INSTALLERSUPPORT_STUB_CONFIG");
-    Dl_info self;
-    const char *slash;
-
-    if (env && *env)
-        return env;
-    if (dladdr((void *)config_path, &self) && self.dli_fname && (slash = strrchr(self.dli_fname, '/'))) {
-        snprintf(buf, size, "%.*s/installersupport.ini", (int)(slash - self.dli_fname), self.dli_fname);
-        return buf;
-    }
-    return "installersupport.ini";
-}
-
-static char *trim(char *s)
-{
-    char *end;
-    while (isspace((unsigned char)*s))
-        s++;
-    end = s + strlen(s);
-    while (end > s && isspace((unsigned char)end[-1]))
-        *--end = 0;
-    return s;
-}
 
 /* The number set for name in section (both compared without regard to case), else fallback. */
 static long setting(const char *section, const char *name, long fallback)
@@ -76,7 +17,7 @@ static long setting(const char *section, const char *name, long fallback)
     long value = fallback;
     FILE *f;
 
-    if (!(f = fopen(config_path(path, sizeof path), "r")))
+    if (!(f = fopen(config_path(path, sizeof path, "INSTALLERSUPPORT_STUB_CONFIG", "installersupport.ini"), "r")))
         return fallback;
     while (fgets(line, sizeof line, f)) {
         char *s = trim(line), *eq;

@@ -3,14 +3,7 @@
    drivers answer are read, at each OpenPrinterW and CreateDCW, from a configuration file: the path
    in the environment variable PRINTER_STUB_CONFIG, else printers.ini beside this library.
    The format is described in printers.ini. Names arrive as UTF-16 (CharSet.Unicode). */
-#define _GNU_SOURCE
-#include <ctype.h>
-#include <dlfcn.h>
-#include <stdint.h>
-#include <stdio.h>
-#include <stdlib.h>
-#include <string.h>
-#include <strings.h>
+#include "stubconfig.h"
 
 #define QUERYESCSUPPORT 8
 #define MAX_ITEMS 256
@@ -24,58 +17,6 @@ typedef struct {
     unsigned char info[MAX_ITEMS];    /* bytes escape 11023 writes (driver information) */
     int ninfo;
 } printer;
-
-static void to_utf8(const uint16_t *s, char *out, size_t size)
-{
-    size_t n = 0;
-    while (*s && n + 5 < size) {
-        uint32_t c = *s++;
-        if (c >= 0xD800 && c < 0xDC00 && *s >= 0xDC00 && *s < 0xE000)
-            c = 0x10000 + ((c - 0xD800) << 10) + (*s++ - 0xDC00);
-        if (c < 0x80) {
-            out[n++] = c;
-        } else if (c < 0x800) {
-            out[n++] = 0xC0 | c >> 6;
-            out[n++] = 0x80 | (c & 0x3F);
-        } else if (c < 0x10000) {
-            out[n++] = 0xE0 | c >> 12;
-            out[n++] = 0x80 | (c >> 6 & 0x3F);
-            out[n++] = 0x80 | (c & 0x3F);
-        } else {
-            out[n++] = 0xF0 | c >> 18;
-            out[n++] = 0x80 | (c >> 12 & 0x3F);
-            out[n++] = 0x80 | (c >> 6 & 0x3F);
-            out[n++] = 0x80 | (c & 0x3F);
-        }
-    }
-    out[n] = 0;
-}
-
-static const char *config_path(char *buf, size_t size)
-{
-    const char *env = getenv("PRINTER_STUB_CONFIG");
-    Dl_info self;
-    const char *slash;
-
-    if (env && *env)
-        return env;
-    if (dladdr((void *)config_path, &self) && self.dli_fname && (slash = strrchr(self.dli_fname, '/'))) {
-        snprintf(buf, size, "%.*s/printers.ini", (int)(slash - self.dli_fname), self.dli_fname);
-        return buf;
-    }
-    return "printers.ini";
-}
-
-static char *trim(char *s)
-{
-    char *end;
-    while (isspace((unsigned char)*s))
-        s++;
-    end = s + strlen(s);
-    while (end > s && isspace((unsigned char)end[-1]))
-        *--end = 0;
-    return s;
-}
 
 /* Reads up to MAX_ITEMS numbers separated by blanks or commas, in the given base. */
 static int numbers(const char *s, int base, long *out)
@@ -115,7 +56,7 @@ static printer *load(const uint16_t *name)
     if (!name)
         return NULL;
     to_utf8(name, want, sizeof want);
-    if (!(f = fopen(config_path(path, sizeof path), "r")))
+    if (!(f = fopen(config_path(path, sizeof path, "PRINTER_STUB_CONFIG", "printers.ini"), "r")))
         return NULL;
     while (fgets(line, sizeof line, f)) {
         char *s = trim(line), *eq, *key, *value;
