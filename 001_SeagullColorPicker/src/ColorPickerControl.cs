@@ -376,6 +376,9 @@ namespace Seagull.ColorPicker
             customColorPicker.Visible = (selectionMode == ColorPickerUtility.ColorSelectionMode.Custom);
             documentColorPicker.Visible = (selectionMode == ColorPickerUtility.ColorSelectionMode.Document);
             pantoneColorPicker.Visible = (selectionMode == ColorPickerUtility.ColorSelectionMode.Pantone);
+            // Mono's TableLayoutPanel gives the shared cell (0, 2) to the first of the pages in Controls,
+            // shown or not, and pushes the others into new rows: the page shown goes first.
+            outerTableLayoutPanel.Controls.SetChildIndex(new Control[] { standardColorPicker, pantoneColorPicker, customColorPicker, documentColorPicker }[(int)selectionMode], 0);
             // Document mode hides the whole top strip: toggle, recent grid, separator and
             // eyedropper.
             this.colorOptionCheckBox.Visible = ColorOption != ColorSelectionOption.Hidden && selectionMode != ColorPickerUtility.ColorSelectionMode.Document;
@@ -555,6 +558,9 @@ namespace Seagull.ColorPicker
             ManagedColorData color = new Seagull.ColorUtility.ManagedColorData();
             color.NoneOrAuto = true;
             SelectedColor = color;
+            // The toggle checked or unchecked itself on the click: it shows the selection again, also
+            // when the licence callback refused the color.
+            colorOptionCheckBox.Checked = _selectedColor != (ManagedColorData)null && _selectedColor.NoneOrAuto;
         }
 
         private void EyeDropColorPickerButtonClicked(object sender, EventArgs e)

@@ -139,6 +139,8 @@ namespace Seagull.ColorPicker
             _colorHSL = HslColor.FromAhsl(360, 100, 100);
             _colorRGB = _colorHSL.RgbValue;
             _colorMode = CP.ColorSliderColorMode.Hue;
+            // The mouse handlers act only under the arrow, which is not mono's default cursor.
+            this.Cursor = Cursors.Arrow;
         }
 
  

@@ -408,6 +408,11 @@ namespace Seagull.ColorPicker
 
         private void DrawFocusRectangle(Graphics g, Rectangle currentTabRectangle)
         {
+            // The dotted cue shows on the selected tab while the header has the keyboard focus.
+            if (this.Focused)
+            {
+                ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(currentTabRectangle, -3, -3), Color.White, _currentTabColor);
+            }
         }
 
         /// <summary>

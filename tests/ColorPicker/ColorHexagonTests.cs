@@ -9,7 +9,7 @@ namespace Seagull.Tests.ColorPicker
     [Collection("Windows Forms")]
     public class ColorHexagonTests
     {
-        private static Color Click(Control hexagon, int cell)
+        internal static Color Click(Control hexagon, int cell)
         {
             var bounds = Ui.Field<ColorHexagonElement[]>(hexagon, "_elements")[cell].BoundingRectangle;
             Ui.Call(hexagon, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0));
