@@ -42,33 +42,20 @@ namespace Seagull.ColorPicker
             return new HslColor { _alpha = 255, H = hue, S = saturation, L = brightness };
         }
 
+        /// <summary>
+        /// The colour's hue (as in HSL), saturation and brightness.
+        /// </summary>
         public static HslColor FromColor(Color color)
         {
             int max = Math.Max(color.R, Math.Max(color.G, color.B));
             int min = Math.Min(color.R, Math.Min(color.G, color.B));
-            double delta = max - min;
-            double hue = 0;
-            if (delta > 0)
-            {
-                if (max == color.R)
-                {
-                    hue = (color.G - color.B) / delta + (color.G < color.B ? 6 : 0);
-                }
-                else if (max == color.G)
-                {
-                    hue = (color.B - color.R) / delta + 2;
-                }
-                else
-                {
-                    hue = (color.R - color.G) / delta + 4;
-                }
-            }
+            ColorUtility.ColorUtility.ConvertRGBToHSL((uint)color.ToArgb(), out double hue, out _, out _);
 
             return new HslColor
             {
                 _alpha = color.A,
-                H = hue * 60,
-                S = max == 0 ? 0 : delta / max * 100,
+                H = hue,
+                S = max == 0 ? 0 : (max - min) * 100.0 / max,
                 L = max / 255.0 * 100
             };
         }
