@@ -10,7 +10,7 @@
 #include <string.h>
 #include <strings.h>
 
-static void to_utf8(const uint16_t *s, char *out, size_t size)
+static inline void to_utf8(const uint16_t *s, char *out, size_t size)
 {
     size_t n = 0;
     while (s && *s && n + 5 < size) {

@@ -10,7 +10,8 @@ namespace Seagull.Tests.InstallWizard
 {
 	/// <summary>
 	/// The print portal page's password rules (InstallerSupport stand-in, installersupport.ini beside
-	/// it) and its account lookup (WMI stand-in, accounts from WMI_STUB_ACCOUNTS).
+	/// it), its account lookup (WMI stand-in, accounts from WMI_STUB_ACCOUNTS) and the logon to an
+	/// existing account (sign-in stand-in, accounts from ADVAPI32_STUB_CONFIG).
 	/// </summary>
 	[Collection("InstallWizard")]
 	public class BarTenderPrintPortalPageTests
@@ -28,13 +29,7 @@ namespace Seagull.Tests.InstallWizard
 				BarTenderPrintPortalPage page = new BarTenderPrintPortalPage { Wizard = wizard };
 				page.Controls.Find("textBoxPassword", true)[0].Text = password;
 				page.Controls.Find("textBoxConfirmPassword", true)[0].Text = confirm;
-				bool next = false;
-
-				string shown = MessageBoxText(() => next = page.OnNext());
-
-				Assert.Equal(message == null ? null : Resources.ResourceManager.GetString(message), shown);
-				Assert.Equal(message == null, next);
-				Assert.Equal(message == null ? password : string.Empty, wizard.Context.BPPPassword);
+				AssertOnNext(page, password, message);
 			}
 		}
 
@@ -42,6 +37,53 @@ namespace Seagull.Tests.InstallWizard
 		[InlineData("root:x:0:0:root:/root:/bin/sh\niis_webprint:x:990:990::/:/bin/false\n", "BarTenderPrintPortalPageIISFoundWithAccount")]
 		[InlineData("root:x:0:0:root:/root:/bin/sh\niis_webprint2:x:990:990::/:/bin/false\n", "BarTenderPrintPortalPageIISFoundNoAccount")]
 		public void SecondShowingLooksUpThePortalAccount(string accounts, string message)
+		{
+			ShownTwice(accounts, page => Assert.Equal(Resources.ResourceManager.GetString(message), page.Controls.Find("labelBPPMessage", true)[0].Text));
+		}
+
+		[Theory]
+		[InlineData("Portal2024", null)]
+		[InlineData("Portal2025", "BarTenderPrintPortalPageIncorrectPassword")]
+		public void OnNextLogsOnToTheExistingPortalAccount(string password, string message)
+		{
+			string logons = Path.GetTempFileName();
+			File.WriteAllText(logons, "[Accounts]\nIIS_WebPrint = Portal2024\n");
+			Environment.SetEnvironmentVariable("ADVAPI32_STUB_CONFIG", logons);
+			try
+			{
+				ShownTwice("iis_webprint:x:990:990::/:/bin/false\n", page =>
+				{
+					page.Controls.Find("textBoxPassword", true)[0].Text = password;
+					AssertOnNext(page, password, message);
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("ADVAPI32_STUB_CONFIG", null);
+				File.Delete(logons);
+			}
+		}
+
+		/// <summary>
+		/// OnNext shows message (a resource name; null: none), stays on the page and stores no
+		/// password, or with no message moves on with password stored.
+		/// </summary>
+		private static void AssertOnNext(BarTenderPrintPortalPage page, string password, string message)
+		{
+			bool next = false;
+
+			string shown = MessageBoxText(() => next = page.OnNext());
+
+			Assert.Equal(message == null ? null : Resources.ResourceManager.GetString(message), shown);
+			Assert.Equal(message == null, next);
+			Assert.Equal(message == null ? password : string.Empty, page.Context.BPPPassword);
+		}
+
+		/// <summary>
+		/// Shows a new page twice, as going back and forth does, with the machine's accounts (passwd
+		/// format) in WMI_STUB_ACCOUNTS, then runs test on it.
+		/// </summary>
+		private static void ShownTwice(string accounts, Action<BarTenderPrintPortalPage> test)
 		{
 			string file = Path.GetTempFileName();
 			File.WriteAllText(file, accounts);
@@ -53,7 +95,7 @@ namespace Seagull.Tests.InstallWizard
 					BarTenderPrintPortalPage page = new BarTenderPrintPortalPage { Wizard = wizard };
 					page.OnShow();
 					page.OnShow();
-					Assert.Equal(Resources.ResourceManager.GetString(message), page.Controls.Find("labelBPPMessage", true)[0].Text);
+					test(page);
 				}
 			}
 			finally
