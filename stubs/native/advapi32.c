@@ -26,29 +26,10 @@ static int is_this_machine(const char *domain)
 /* Whether [Accounts] holds user (compared without regard to case) with exactly this password. */
 static int password_matches(const char *user, const char *password)
 {
-    char path[4096], line[4096];
-    int inside = 0, found = 0;
-    FILE *f;
+    char value[4096];
 
-    if (!(f = fopen(config_path(path, sizeof path, "ADVAPI32_STUB_CONFIG", "advapi32.ini"), "r")))
-        return 0;
-    while (fgets(line, sizeof line, f)) {
-        char *s = trim(line), *eq;
-        if (*s == '[') {
-            char *end = strrchr(s, ']');
-            if (end)
-                *end = 0;
-            inside = end && strcasecmp(trim(s + 1), "Accounts") == 0;
-            continue;
-        }
-        if (!inside || *s == '#' || *s == ';' || !(eq = strchr(s, '=')))
-            continue;
-        *eq = 0;
-        if (strcasecmp(trim(s), user) == 0)
-            found = strcmp(trim(eq + 1), password) == 0;
-    }
-    fclose(f);
-    return found;
+    return setting_value("ADVAPI32_STUB_CONFIG", "advapi32.ini", "Accounts", user, value, sizeof value)
+        && strcmp(value, password) == 0;
 }
 
 /* Logs user on to this machine when its password matches: a nonzero token and true; else a zero

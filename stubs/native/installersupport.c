@@ -12,30 +12,11 @@
 /* The number set for name in section (both compared without regard to case), else fallback. */
 static long setting(const char *section, const char *name, long fallback)
 {
-    char path[4096], line[4096];
-    int inside = 0;
-    long value = fallback;
-    FILE *f;
+    char value[4096];
 
-    if (!(f = fopen(config_path(path, sizeof path, "INSTALLERSUPPORT_STUB_CONFIG", "installersupport.ini"), "r")))
+    if (!setting_value("INSTALLERSUPPORT_STUB_CONFIG", "installersupport.ini", section, name, value, sizeof value))
         return fallback;
-    while (fgets(line, sizeof line, f)) {
-        char *s = trim(line), *eq;
-        if (*s == '[') {
-            char *end = strrchr(s, ']');
-            if (end)
-                *end = 0;
-            inside = end && strcasecmp(trim(s + 1), section) == 0;
-            continue;
-        }
-        if (!inside || *s == '#' || *s == ';' || !(eq = strchr(s, '=')))
-            continue;
-        *eq = 0;
-        if (strcasecmp(trim(s), name) == 0)
-            value = strtol(trim(eq + 1), NULL, 0);
-    }
-    fclose(f);
-    return value;
+    return strtol(value, NULL, 0);
 }
 
 /* 0 when the password meets the policy, else the reason it does not, as the network API numbers it. */

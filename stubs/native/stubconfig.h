@@ -1,6 +1,6 @@
 /* What the native stand-ins share: names from UTF-16 (CharSet.Unicode) to UTF-8, and the path and
    lines of the settings file each reads at every call: the path in an environment variable, else a
-   file of a given name beside the stand-in's library. */
+   file of a given name beside the stand-in's library; and a value looked up in that file. */
 #define _GNU_SOURCE
 #include <ctype.h>
 #include <dlfcn.h>
@@ -60,4 +60,35 @@ static char *trim(char *s)
     while (end > s && isspace((unsigned char)end[-1]))
         *--end = 0;
     return s;
+}
+
+/* Copies to value the last value set for name in section of the settings file (both compared without
+   regard to case; lines starting with # or ; are comments); 0 when the file or the value is absent. */
+static inline int setting_value(const char *variable, const char *file, const char *section, const char *name, char *value, size_t size)
+{
+    char path[4096], line[4096];
+    int inside = 0, found = 0;
+    FILE *f;
+
+    if (!(f = fopen(config_path(path, sizeof path, variable, file), "r")))
+        return 0;
+    while (fgets(line, sizeof line, f)) {
+        char *s = trim(line), *eq;
+        if (*s == '[') {
+            char *end = strrchr(s, ']');
+            if (end)
+                *end = 0;
+            inside = end && strcasecmp(trim(s + 1), section) == 0;
+            continue;
+        }
+        if (!inside || *s == '#' || *s == ';' || !(eq = strchr(s, '=')))
+            continue;
+        *eq = 0;
+        if (strcasecmp(trim(s), name) == 0) {
+            snprintf(value, size, "%s", trim(eq + 1));
+            found = 1;
+        }
+    }
+    fclose(f);
+    return found;
 }
