@@ -19,14 +19,15 @@ namespace Seagull.Security
         }
 
         /// <summary>
-        /// Reverts the thread identity before closing the token it came from. Zeroing the field
-        /// stops a second call from closing the handle again.
+        /// Reverts the thread identity before closing the token it came from. Clearing both fields
+        /// stops a second call from reverting or closing the handle again.
         /// </summary>
         private unsafe void dd()
         {
             if (_impersonating)
             {
                 SecurityBase.Revert();
+                _impersonating = false;
             }
             if (_token != IntPtr.Zero)
             {
@@ -58,6 +59,7 @@ namespace Seagull.Security
             if (_impersonating)
             {
 				SecurityBase.Revert();
+				_impersonating = false;
             }
         }
 
