@@ -62,7 +62,8 @@ namespace Seagull.BarTender.PrintServer {
             else {
                 try {
                     //If the RegistryKey exists.
-                    return (string) sk1.GetValue(KeyName.ToUpperInvariant());
+                    using (sk1)
+                        return (string) sk1.GetValue(KeyName.ToUpperInvariant());
                 }
                 catch ( Exception ) {
                     return null;
@@ -82,7 +83,8 @@ namespace Seagull.BarTender.PrintServer {
             {
                 try {
                     //If the RegistryKey exists. 
-                    return (byte[]) sk1.GetValue(KeyName.ToUpperInvariant());
+                    using (sk1)
+                        return (byte[]) sk1.GetValue(KeyName.ToUpperInvariant());
                 }
                 catch ( Exception ) {
                     return null;
@@ -100,7 +102,8 @@ namespace Seagull.BarTender.PrintServer {
                 // create the sub key
                 Microsoft.Win32.RegistryKey sk1 = rk.CreateSubKey(_subKey);
                 //Save the value
-                sk1.SetValue(KeyName.ToUpperInvariant(), Value);
+                using (sk1)
+                    sk1.SetValue(KeyName.ToUpperInvariant(), Value);
                 return true;
             }
             catch ( Exception ) {
@@ -114,8 +117,8 @@ namespace Seagull.BarTender.PrintServer {
             try {
                 //Opening the registry key
                 Microsoft.Win32.RegistryKey rk = _baseRegistryKey ;
-                // create subkey
-                Microsoft.Win32.RegistryKey sk = rk.CreateSubKey(_subKey);
+                // open the subkey for writing
+                Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(_subKey, true);
                 //If the sub key doesnt exist -> (null)
                 if(sk == null) {
                     // Treated as success: there is nothing to delete.
@@ -124,7 +127,8 @@ namespace Seagull.BarTender.PrintServer {
                 else {
                     // The name is not upper-cased here, unlike Read and Write; a missing value
                     // makes DeleteValue throw and the method return false.
-                    sk.DeleteValue(KeyName);
+                    using (sk)
+                        sk.DeleteValue(KeyName);
                     return true;
                 }
             } 
@@ -144,6 +148,7 @@ namespace Seagull.BarTender.PrintServer {
                 Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(_subKey);
                 //If the sub key exist
                 if(sk != null) {
+                    sk.Close();
                     //delete the key
                     rk.DeleteSubKeyTree(_subKey);
                 }
@@ -165,7 +170,8 @@ namespace Seagull.BarTender.PrintServer {
                 Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(_subKey);
                 //If the sub key exist
                 if(sk != null)
-                    return sk.SubKeyCount;
+                    using (sk)
+                        return sk.SubKeyCount;
                 else
                     return 0;
             }
@@ -185,7 +191,8 @@ namespace Seagull.BarTender.PrintServer {
                 Microsoft.Win32.RegistryKey sk = rk.OpenSubKey(_subKey);
                 //If the sub key exist
                 if(sk != null) {
-                    return sk.ValueCount;
+                    using (sk)
+                        return sk.ValueCount;
                 }
                 else {
                     return 0;

@@ -24,7 +24,8 @@ namespace Seagull.BarTender.PrintServer
             m_engineManager = engineManager;
             // Relays manager errors through this collection's own event, so subscribers never need
             // access to the internal manager.
-            m_engineManager.ErrorOccurred += new EventHandler<EngineErrorEventArgs>(OnErrorOccured);
+            if (m_engineManager != null)
+                m_engineManager.ErrorOccurred += new EventHandler<EngineErrorEventArgs>(OnErrorOccured);
         }
 
         private void OnErrorOccured(object sender, EngineErrorEventArgs args)

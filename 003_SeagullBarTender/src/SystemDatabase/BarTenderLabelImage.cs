@@ -64,15 +64,12 @@ namespace Seagull.BarTender.SystemDatabase
             {
                 return null;
             }
-            // The stream is disposed as soon as FromStream returns, even though System.Drawing
-            // images created from a stream normally expect it to stay open while the image is in
-            // use.
-            using (MemoryStream memStream = new MemoryStream(ImageData))
-            {
-                // The second argument asks System.Drawing to use embedded colour management data
-                // when decoding.
-                return System.Drawing.Image.FromStream(memStream, true);
-            }
+            // The stream is left open: System.Drawing images created from a stream need it for as
+            // long as the image is in use, and a MemoryStream holds no unmanaged resource.
+            MemoryStream memStream = new MemoryStream(ImageData);
+            // The second argument asks System.Drawing to use embedded colour management data
+            // when decoding.
+            return System.Drawing.Image.FromStream(memStream, true);
         }
 
         /// <summary>

@@ -33,9 +33,9 @@ namespace Seagull.BarTender.Print.PrintServer
         {
             get
             {
-                // Increments on every read. The increment is not atomic, so concurrent start tasks
-                // could receive the same number.
-                return _engineNumber += 1;
+                // Increments on every read, atomically, so concurrent start tasks each receive
+                // their own number.
+                return Interlocked.Increment(ref _engineNumber);
             }
         }
 
@@ -119,6 +119,15 @@ namespace Seagull.BarTender.Print.PrintServer
                 return false;
             }
             Engine passInEngine = engine;
+            Task<Engine> task;
+            // FIFO order means the engine handed out is the oldest, usually already started. It is
+            // taken before the caller's engine is queued, so a failed start task throws while the
+            // caller still holds its own engine.
+            if (!_engines.TryDequeue(out task))
+            {
+                return false;
+            }
+            engine = task.Result;
             _engines.Enqueue(Task.Factory.StartNew<Engine>(() =>
             {
                 TaskEngine.StartLicensedEngineWithRetry(passInEngine, this.EngineStartParameters, EngineNumber.ToString(), null, delegate ()
@@ -128,11 +137,6 @@ namespace Seagull.BarTender.Print.PrintServer
                 _log.Info(string.Format("The engine '{0}' is pre-created when replacing.", passInEngine.ProcessId), Array.Empty<object>());
                 return passInEngine;
             }, TaskCreationOptions.LongRunning));
-            Task<Engine> task;
-            // FIFO order means the engine handed out is an earlier one, usually already started,
-            // not the one just queued.
-            _engines.TryDequeue(out task);
-            engine = task.Result;
             _log.Info(string.Format("Passed-in engine is replaced by the pre-created '{0}'", engine.ProcessId), Array.Empty<object>());
             // Keeps the caller's responsiveness timeout on the engine it now holds.
             engine.ResponsiveTimeout = passInEngine.ResponsiveTimeout;
