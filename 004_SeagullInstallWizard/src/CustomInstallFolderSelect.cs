@@ -24,13 +24,13 @@ namespace Seagull.InstallWizard
         private TableLayoutPanel tableLayoutPanelMain;
         /// <summary>
         /// TextBoxPath receives the chosen path on OK. InstallPath decides which drive and folders
-        /// start out expanded.
+        /// start out expanded; a relative path is taken from the current folder.
         /// </summary>
         public CustomInstallFolderSelect(TextBox TextBoxPath, String InstallPath)
         {
             InitializeComponent();
             _textBoxPath = TextBoxPath;
-            _installPath = InstallPath;
+            _installPath = Path.GetFullPath(InstallPath);
         }
 
         private void CustomInstallFolderSelect_Load(object sender, EventArgs e)
@@ -52,7 +52,7 @@ namespace Seagull.InstallWizard
                     numberOfDrives++;
                     treeViewDirectory.Nodes.Add(d.Name);
                 }
-                if (d.Name == Path.GetPathRoot(_installPath))
+                if (String.Equals(d.Name, Path.GetPathRoot(_installPath), StringComparison.OrdinalIgnoreCase))
                 {
                     installDriveNode = numberOfDrives;
                 }

@@ -121,7 +121,6 @@ namespace Seagull.InstallWizard
             Context.ModifyRemoveComponents.Clear();
 
             checkBoxBarTender.Checked = Context.InstalledComponents.Contains(InstallComponent.BarTender);
-            checkBoxAllLanguages.Checked = Context.InstalledComponents.Contains(InstallComponent.AllTranslations);
             checkBoxBatchMaker.Checked = Context.InstalledComponents.Contains(InstallComponent.BatchMaker);
             checkBoxIntegrationBuilder.Checked = Context.InstalledComponents.Contains(InstallComponent.IntegrationBuilder);
             checkBoxHistoryExplorer.Checked = Context.InstalledComponents.Contains(InstallComponent.HistoryExplorer);
@@ -135,6 +134,8 @@ namespace Seagull.InstallWizard
             checkBoxSystemDatabase.Checked = Context.InstalledComponents.Contains(InstallComponent.SystemDatabase);
             checkBoxBPP.Checked = Context.InstalledComponents.Contains(InstallComponent.BPP);
             checkBoxSampleFormats.Checked = Context.InstalledComponents.Contains(InstallComponent.SampleFormats);
+            // Restored after the licence server and printer monitor boxes, which its handler reads.
+            checkBoxAllLanguages.Checked = Context.InstalledComponents.Contains(InstallComponent.AllTranslations);
 
             Wizard.NextEnabled = false;
             textBoxPath.Enabled = false;
@@ -557,9 +558,9 @@ namespace Seagull.InstallWizard
 
     private void checkBoxAllLanguages_CheckedChanged(object sender, EventArgs e)
     {
-      // BarTender is forced on only when none of the three base components is selected, so the
-      // languages always have something to attach to. This runs on both check and clear.
-      if (!checkBoxBarTender.Checked && !checkBoxLicenseServer.Checked && !checkBoxPrinterMaestro.Checked)
+      // Checking it forces BarTender on only when none of the three base components is selected,
+      // so the languages always have something to attach to.
+      if (checkBoxAllLanguages.Checked && !checkBoxBarTender.Checked && !checkBoxLicenseServer.Checked && !checkBoxPrinterMaestro.Checked)
           checkBoxBarTender.Checked=true;
 
       RebuildComponentList();
@@ -579,6 +580,7 @@ namespace Seagull.InstallWizard
        // without this page reading a result back.
        CustomInstallFolderSelect folder = new CustomInstallFolderSelect(textBoxPath,Context.InstallPath);
        folder.ShowDialog(this);
+       folder.Dispose();
     }
   }
 }

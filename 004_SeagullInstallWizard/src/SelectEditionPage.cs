@@ -227,14 +227,16 @@ namespace Seagull.InstallWizard
                     registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Seagull Scientific\BarTender");
                 }
 
-                if (registryKey.GetValue("Last Execution Directory") != null
+                // Either view's key can be absent, e.g. a 32-bit install on a 64-bit system has
+                // only the 32-bit view's key.
+                if (registryKey != null && registryKey.GetValue("Last Execution Directory") != null
                     && Directory.Exists(registryKey.GetValue("Last Execution Directory").ToString()))
                 {
                     tmpInstallLocation = registryKey.GetValue("Last Execution Directory").ToString();
                 }
                 // When both registry views give an existing directory, the 32-bit view's value
                 // wins.
-                if (registryKey32BitOnly.GetValue("Last Execution Directory") != null
+                if (registryKey32BitOnly != null && registryKey32BitOnly.GetValue("Last Execution Directory") != null
                     && Directory.Exists(registryKey32BitOnly.GetValue("Last Execution Directory").ToString()))
                 {
                     tmpInstallLocation = registryKey32BitOnly.GetValue("Last Execution Directory").ToString();
@@ -245,6 +247,13 @@ namespace Seagull.InstallWizard
                 // An exception keeps any location found before it. If none was found, all file
                 // checks below are skipped.
                 System.Console.WriteLine(e.Message);
+            }
+            finally
+            {
+                if (registryKey != null)
+                    registryKey.Close();
+                if (registryKey32BitOnly != null)
+                    registryKey32BitOnly.Close();
             }
             if (tmpInstallLocation != "" && System.IO.File.Exists(tmpInstallLocation + @"\bartend.exe"))
             {
@@ -529,16 +538,20 @@ namespace Seagull.InstallWizard
                 }
                 catch(System.ComponentModel.Win32Exception winEx)
                 {
-                    // Error 1155 means no application is associated with the file type. All other
-                    // failures are ignored without a message.
+                    // Error 1155 means no application is associated with the file type. Any other
+                    // failure shows its own message.
                     if(winEx.NativeErrorCode == 1155)
                     {
                         MessageBox.Show(Resources.NoPDFInstalled);
                     }
+                    else
+                    {
+                        MessageBox.Show(winEx.Message);
+                    }
                 }
-                catch(System.Exception)
+                catch(System.Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
             
         }

@@ -189,6 +189,10 @@ namespace Seagull.InstallWizard
             {
                 buttonOK.Enabled = true;
             }
+            else
+            {
+                buttonOK.Enabled = false;
+            }
         }
 
         /// <summary>

@@ -70,6 +70,7 @@ namespace Seagull.InstallWizard
                 Context.CreateAccount = false;
                 Wizard.ClickNextForUser();
             }
+            accountPageSelect.Dispose();
         }
         /// <summary>
         /// Same flow as selecting an existing account, except that CreateAccount is set to true on
@@ -84,6 +85,7 @@ namespace Seagull.InstallWizard
                 Context.CreateAccount = true;
                 Wizard.ClickNextForUser();
             }
+            createUserForm.Dispose();
         }
         #endregion
         #endregion

@@ -122,6 +122,7 @@ namespace Seagull.InstallWizard
             {               
                 this.textBoxUsername.Text = this._context.AccountUserName;                
             }
+            form.Dispose();
         }
 
         #region Helper Functions

@@ -8,10 +8,13 @@ namespace Seagull.Tests.InstallWizard
 	[Collection("InstallWizard")]
 	public class CustomInstallFolderSelectTests
 	{
-		[Fact]
-		public void OpensOnTheInstallPathAndOkReturnsTheChosenFolder()
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void OpensOnTheInstallPathAndOkReturnsTheChosenFolder(bool absolute)
 		{
-			string parent = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Seagull");
+			// A relative install path is found from the current folder.
+			string parent = Path.Combine(absolute ? Path.GetTempPath() : "", Path.GetRandomFileName(), "Seagull");
 			string installPath = Path.Combine(parent, "Suite");
 			Directory.CreateDirectory(parent);
 			try
@@ -21,13 +24,13 @@ namespace Seagull.Tests.InstallWizard
 				{
 					picker.Show();
 					TreeView tree = (TreeView)picker.Controls.Find("treeViewDirectory", true)[0];
-					Assert.Equal(installPath, picker.Controls.Find("textBoxLocation", true)[0].Text);
+					Assert.Equal(Path.GetFullPath(installPath), picker.Controls.Find("textBoxLocation", true)[0].Text);
 					Assert.Equal("Suite", tree.SelectedNode.Text);
 
 					tree.SelectedNode = tree.SelectedNode.Parent;
 					((Button)picker.Controls.Find("buttonOK", true)[0]).PerformClick();
 
-					Assert.Equal(parent, textBoxPath.Text);
+					Assert.Equal(Path.GetFullPath(parent), textBoxPath.Text);
 				}
 			}
 			finally
