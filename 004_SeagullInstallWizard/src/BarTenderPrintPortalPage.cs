@@ -184,10 +184,12 @@ namespace Seagull.InstallWizard
             {
                 // A missing key makes OpenSubKey return null and the following GetValue throw; the
                 // catch leaves webLocation empty, so isIIS is not set here.
-                k = k.OpenSubKey(@"Software\Microsoft\InetStp", RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.QueryValues);
-                webLocation = k.GetValue("PathWWWRoot").ToString();
+                using (RegistryKey inetStp = k.OpenSubKey(@"Software\Microsoft\InetStp", RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.QueryValues))
+                {
+                    webLocation = inetStp.GetValue("PathWWWRoot").ToString();
 
-                k = k.OpenSubKey(@"Software\Microsoft\InetStp\Components", RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.QueryValues);
+                    k = inetStp.OpenSubKey(@"Software\Microsoft\InetStp\Components", RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.QueryValues);
+                }
 
             }
             catch
@@ -195,6 +197,11 @@ namespace Seagull.InstallWizard
             }
             finally
             {
+                // Closing the root key that k starts as does nothing.
+                if (k != null)
+                {
+                    k.Close();
+                }
                 // Only a non-empty PathWWWRoot marks the web server as present and records its
                 // path.
                 if (!String.IsNullOrEmpty(webLocation))
@@ -219,6 +226,10 @@ namespace Seagull.InstallWizard
                 }
                 finally
                 {
+                    if (k != null)
+                    {
+                        k.Close();
+                    }
                     if (!String.IsNullOrEmpty(iisVersion))
                     {
                         Context.IISVersion = iisVersion;
@@ -234,15 +245,18 @@ namespace Seagull.InstallWizard
 
                 try
                 {
-                    ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
-                    foreach (ManagementObject result in searcher.Get())
+                    using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(query))
+                    using (ManagementObjectCollection results = searcher.Get())
                     {
-                        //if there's a result, then the user by that name exists.
-                        if (result["Name"].ToString().ToLowerInvariant() == "iis_webprint")
+                        foreach (ManagementObject result in results)
                         {
-                            hasBPPAccount = true;
-                        }
-                    }//foreach
+                            //if there's a result, then the user by that name exists.
+                            if (result["Name"].ToString().ToLowerInvariant() == "iis_webprint")
+                            {
+                                hasBPPAccount = true;
+                            }
+                        }//foreach
+                    }
                 }
                 catch
                 {

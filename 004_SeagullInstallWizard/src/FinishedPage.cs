@@ -42,6 +42,7 @@ namespace Seagull.InstallWizard
                     if (aService != null)
                     {
                         serviceFound = true;
+                        aService.Dispose();
                     }
                 }
 
@@ -49,13 +50,15 @@ namespace Seagull.InstallWizard
                 {
                     try
                     {
-                        ServiceController service = new ServiceController("BarTender System Service");
-                        if (service.Status == ServiceControllerStatus.Stopped)
+                        using (ServiceController service = new ServiceController("BarTender System Service"))
                         {
-                            service.Start();
-                            // WaitForStatus throws if Running is not reached within 30 seconds.
-                            // The catch below absorbs that too.
-                            service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+                            if (service.Status == ServiceControllerStatus.Stopped)
+                            {
+                                service.Start();
+                                // WaitForStatus throws if Running is not reached within 30 seconds.
+                                // The catch below absorbs that too.
+                                service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+                            }
                         }
                     }
                     catch
@@ -92,6 +95,13 @@ namespace Seagull.InstallWizard
                 catch
                 {
 
+                }
+                finally
+                {
+                    if (service != null)
+                    {
+                        service.Dispose();
+                    }
                 }
             }
             // Removal never shows the activation note. Modify, repair and a fresh install show it

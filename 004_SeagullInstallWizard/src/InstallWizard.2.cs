@@ -850,9 +850,10 @@ namespace Seagull.InstallWizard
         {
             // Receives the text box itself, not just its text, along with the current install
             // path.
-            CustomInstallFolderSelect customInstallFolderSelect = new CustomInstallFolderSelect(textBoxPath, Context.InstallPath);
-
-            customInstallFolderSelect.ShowDialog(this);
+            using (CustomInstallFolderSelect customInstallFolderSelect = new CustomInstallFolderSelect(textBoxPath, Context.InstallPath))
+            {
+                customInstallFolderSelect.ShowDialog(this);
+            }
         }
 
         /// <summary>

@@ -85,10 +85,12 @@ namespace Seagull.InstallWizard
 
             try
             {
-                Graphics graphics = this.CreateGraphics();
-                // Scales the design height by DPI, e.g. FormHeight 400 at 144 DPI gives 400 * 1.5
-                // = 600.
-                wizHeight = (int)(Convert.ToSingle(global::Seagull.InstallWizard.Properties.Resources.FormHeight)*(graphics.DpiY / 96)); 
+                using (Graphics graphics = this.CreateGraphics())
+                {
+                    // Scales the design height by DPI, e.g. FormHeight 400 at 144 DPI gives 400 *
+                    // 1.5 = 600.
+                    wizHeight = (int)(Convert.ToSingle(global::Seagull.InstallWizard.Properties.Resources.FormHeight)*(graphics.DpiY / 96)); 
+                }
             }
             catch
             {

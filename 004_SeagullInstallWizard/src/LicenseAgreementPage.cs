@@ -43,7 +43,10 @@ namespace Seagull.InstallWizard
 
                 // A load failure is only written to the console, leaving the box empty while
                 // Accept still works.
-                this.richTextBoxLicenseAgreement.LoadFile(license, RichTextBoxStreamType.RichText);
+                using (license)
+                {
+                    this.richTextBoxLicenseAgreement.LoadFile(license, RichTextBoxStreamType.RichText);
+                }
             }
             catch (Exception ex)
             {

@@ -174,17 +174,19 @@ namespace Seagull.InstallWizard
                 {
                     // Constructing the controller does not touch the service. Reading Status is
                     // what fails when MSMQ is not present.
-                    ServiceController controller = new ServiceController("MSMQ");
-                    // Any state other than Running, including start pending, blocks Next until the
-                    // page is shown again.
-                    if (controller.Status != ServiceControllerStatus.Running)
+                    using (ServiceController controller = new ServiceController("MSMQ"))
                     {
-                        MessageBox.Show(Properties.Resources.MSMQTextNotRunning, Properties.Resources.MSMQCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        Wizard.NextEnabled = false;
-                    }
-                    else
-                    {
-                        Wizard.NextEnabled = true;
+                        // Any state other than Running, including start pending, blocks Next until
+                        // the page is shown again.
+                        if (controller.Status != ServiceControllerStatus.Running)
+                        {
+                            MessageBox.Show(Properties.Resources.MSMQTextNotRunning, Properties.Resources.MSMQCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            Wizard.NextEnabled = false;
+                        }
+                        else
+                        {
+                            Wizard.NextEnabled = true;
+                        }
                     }
                 }
                 catch (InvalidOperationException)

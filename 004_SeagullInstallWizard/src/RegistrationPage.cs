@@ -68,6 +68,7 @@ namespace Seagull.InstallWizard
             }
             catch
             { }
+            eh.Dispose();
         }
         #endregion
     }

@@ -291,6 +291,17 @@ namespace Seagull.InstallWizard
                 // whatever directory was found so far.
                 Console.WriteLine(ex.Message);
             }
+            finally
+            {
+                if (nativeKey != null)
+                {
+                    nativeKey.Close();
+                }
+                if (wowKey != null)
+                {
+                    wowKey.Close();
+                }
+            }
 
             if (installDirectory != "")
             {

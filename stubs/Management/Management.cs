@@ -37,7 +37,7 @@ namespace System.Management
 	/// <summary>
 	/// Runs a query against this machine's accounts.
 	/// </summary>
-	public class ManagementObjectSearcher
+	public class ManagementObjectSearcher : IDisposable
 	{
 		private readonly SelectQuery m_query;
 
@@ -67,6 +67,13 @@ namespace System.Management
 					found.Add(account);
 			}
 			return new ManagementObjectCollection(found);
+		}
+
+		/// <summary>
+		/// Holds nothing to release.
+		/// </summary>
+		public void Dispose()
+		{
 		}
 
 		/// <summary>
@@ -122,7 +129,7 @@ namespace System.Management
 	/// <summary>
 	/// The instances a query found.
 	/// </summary>
-	public class ManagementObjectCollection : IEnumerable
+	public class ManagementObjectCollection : IEnumerable, IDisposable
 	{
 		private readonly List<ManagementObject> m_objects;
 
@@ -134,6 +141,13 @@ namespace System.Management
 		public IEnumerator GetEnumerator()
 		{
 			return m_objects.GetEnumerator();
+		}
+
+		/// <summary>
+		/// Holds nothing to release.
+		/// </summary>
+		public void Dispose()
+		{
 		}
 	}
 
