@@ -308,8 +308,13 @@ namespace Seagull.InstallWizard
                 {
                     Wizard.PageTitle = Resources.BarTenderPrintPortalPageTitle;
                     labelBPPMessage.Text = Resources.BarTenderPrintPortalPageIISFoundWithAccount;
-                    labelPassword.Text = Resources.BarTenderPrintPortalPageExistingPassword;
-                    labelPassword.Height = labelPassword.Height * 2;
+                    // The longer text takes two lines; the height is doubled only on the first
+                    // visit, while the label still has its own text.
+                    if (labelPassword.Text != Resources.BarTenderPrintPortalPageExistingPassword)
+                    {
+                        labelPassword.Text = Resources.BarTenderPrintPortalPageExistingPassword;
+                        labelPassword.Height = labelPassword.Height * 2;
+                    }
                     tableLayoutPanelPassword.Visible = true;
                     textBoxConfirmPassword.Visible = false;
                     labelConfirmPassword.Visible = false;

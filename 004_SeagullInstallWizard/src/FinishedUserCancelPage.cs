@@ -33,11 +33,13 @@ namespace Seagull.InstallWizard
                 // SQLInstallFailureMessage in every language it is shipped in.
                 labelNotModified.Links.Add(68, 73, "https://support.example/hc?issue=sql_server_install_failure");
             }
-            // Checked after the SQL branch, so the reboot text wins when both flags are set.
+            // Checked after the SQL branch, so the reboot text wins when both flags are set, and
+            // the SQL link is dropped with the SQL text.
             if (Context.RebootRequired)
             {
                 labelInterrupted.Hide();
                 labelNotModified.Text = Properties.Resources.WindowsUpdateRebootRequired;
+                labelNotModified.Links.Clear();
             }
             Wizard.BackEnabled = false;
             Wizard.NextButtonToFinished();

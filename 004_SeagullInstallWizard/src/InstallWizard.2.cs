@@ -411,7 +411,7 @@ namespace Seagull.InstallWizard
 
                     eulaProcess.StartInfo.WorkingDirectory = currDir;
 
-                    eulaProcess.StartInfo.FileName = @"C:\windows\hh.exe";
+                    eulaProcess.StartInfo.FileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "hh.exe");
 
                     eulaProcess.StartInfo.Arguments = fileName;
 
@@ -785,10 +785,6 @@ namespace Seagull.InstallWizard
                         break;
                 }
 
-                // The designer already checks radioButtonBarTender, so checking it again raises no
-                // event. The Next button text is therefore refreshed explicitly.
-                radioButtonChanged(null, null);
-
                 // When modifying an install the folder is fixed, but the stored path is still
                 // shown.
                 if (Context.ModifyInstall)
@@ -802,6 +798,11 @@ namespace Seagull.InstallWizard
                 // Context.AddSQLServer held.
                 this.checkBoxAddSQLServer.Enabled = !Context.SQLInstalled;
             }
+
+            // The designer already checks radioButtonBarTender, so checking it again raises no
+            // event, and Back may have set the button to Next while the kept choice installs. The
+            // Next button text is therefore refreshed explicitly on every show.
+            radioButtonChanged(null, null);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Seagull.InstallWizard
 
         public override void OnShow()
         {
-            Wizard.PageTitle = Resources.FinishedPageTitle;
+            Wizard.PageTitle = Resources.InstallingPageTitle;
             Wizard.NextEnabled = false;
             Wizard.BackEnabled = false;
             // Throws if the page is shown again while the worker is still busy.

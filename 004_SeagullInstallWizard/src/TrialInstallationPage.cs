@@ -83,7 +83,7 @@ namespace Seagull.InstallWizard
                 {
                     sdkGraphics = checkBoxSDK.CreateGraphics();
                     SizeF textSize = sdkGraphics.MeasureString(checkBoxSDK.Text, checkBoxSDK.Font,
-                        checkBoxSDK.Width - (checkBoxSDK.Padding.Left + checkBoxSDK.Location.X + checkBoxSDK.Padding.Left));
+                        checkBoxSDK.Width - (checkBoxSDK.Location.X + checkBoxSDK.Padding.Left));
                     if (sdkGraphics.DpiY == 96f)
                     {
                         checkBoxSDK.MinimumSize = new Size(0, Convert.ToInt32(textSize.Height * 1.25));
