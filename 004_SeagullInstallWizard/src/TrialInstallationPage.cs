@@ -83,7 +83,7 @@ namespace Seagull.InstallWizard
                 {
                     sdkGraphics = checkBoxSDK.CreateGraphics();
                     SizeF textSize = sdkGraphics.MeasureString(checkBoxSDK.Text, checkBoxSDK.Font,
-                        checkBoxSDK.Width - (checkBoxSDK.Padding.Left + checkBoxSDK.Location.X + checkBoxSDK.Padding.Left));
+                        checkBoxSDK.Width - (checkBoxSDK.Location.X + checkBoxSDK.Padding.Left));
                     if (sdkGraphics.DpiY == 96f)
                     {
                         checkBoxSDK.MinimumSize = new Size(0, Convert.ToInt32(textSize.Height * 1.25));
@@ -290,6 +290,17 @@ namespace Seagull.InstallWizard
                 // Registry errors are only written to the console; detection continues with
                 // whatever directory was found so far.
                 Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                if (nativeKey != null)
+                {
+                    nativeKey.Close();
+                }
+                if (wowKey != null)
+                {
+                    wowKey.Close();
+                }
             }
 
             if (installDirectory != "")
