@@ -62,8 +62,9 @@ namespace Seagull.InstallWizard
                 // If the WMI query fails, bFound stays false and the name is treated as free.
                 try
                 {
-                    ManagementObjectSearcher Searcher = new ManagementObjectSearcher(Query);
-                    foreach (ManagementObject Logon in Searcher.Get())
+                    using (ManagementObjectSearcher Searcher = new ManagementObjectSearcher(Query))
+                    using (ManagementObjectCollection Logons = Searcher.Get())
+                    foreach (ManagementObject Logon in Logons)
                     {
                         // The name is compared lower-cased, so a differently cased existing
                         // account still counts as taken.
