@@ -113,9 +113,11 @@ namespace Seagull.ColorPicker
             using (GraphicsPath path = new GraphicsPath())
             {
                 path.AddPolygon(_hexagonPoints);
-                Region region = new Region(path);
-                if (region.IsVisible(p))
-                    return true;
+                using (Region region = new Region(path))
+                {
+                    if (region.IsVisible(p))
+                        return true;
+                }
             }
 
             return false;

@@ -111,6 +111,8 @@ namespace Seagull.ColorPicker
                 // use.
                 standardColorPicker.CurentColorInUse = _currentColorInUse;
                 customColorPicker.CurentColorInUse = _currentColorInUse;
+                documentColorPicker.CurrentColorInUse = _currentColorInUse;
+                pantoneColorPicker.CurrentColorInUse = _currentColorInUse;
                 colorGrid.CurrentColorInUse = _currentColorInUse;
             }
         }
@@ -148,9 +150,10 @@ namespace Seagull.ColorPicker
         /// </summary>
         public Boolean ShowEyedropColorPicker
         {
-            get { return eyeDropColorPickerButton.Visible; }
+            get { return _showEyedropColorPicker; }
             set
             {
+                _showEyedropColorPicker = value;
                 eyeDropColorPickerButton.Visible = value;
                 // Resizes the eyedropper column to match, so a hidden button leaves no empty gap.
                 UpdateEyedropControl();
@@ -204,6 +207,7 @@ namespace Seagull.ColorPicker
         private ColorSelectionOption _colorOption;
         private Boolean _showGradientHyperLink;
         private Boolean _showDataSourceHyperLink;
+        private Boolean _showEyedropColorPicker = true;
 
         public bool CanHide { get; set; }
 
@@ -384,7 +388,7 @@ namespace Seagull.ColorPicker
             this.colorOptionCheckBox.Visible = ColorOption != ColorSelectionOption.Hidden && selectionMode != ColorPickerUtility.ColorSelectionMode.Document;
             this.lineSeparator.Visible = selectionMode != ColorPickerUtility.ColorSelectionMode.Document;
             this.colorGrid.Visible = selectionMode != ColorPickerUtility.ColorSelectionMode.Document;
-            this.eyeDropColorPickerButton.Visible = selectionMode != ColorPickerUtility.ColorSelectionMode.Document;
+            this.eyeDropColorPickerButton.Visible = _showEyedropColorPicker && selectionMode != ColorPickerUtility.ColorSelectionMode.Document;
             // This uses the header's mode, not the selectionMode argument; both match when called
             // from the header's change event.
             gradientLink.Visible = _showGradientHyperLink && selectionMode != ColorPickerUtility.ColorSelectionMode.Document && headerControl.SelectionMode != ColorPickerUtility.ColorSelectionMode.Pantone;
@@ -540,7 +544,7 @@ namespace Seagull.ColorPicker
 
         private void UpdateEyedropControl()
         {
-            if (!eyeDropColorPickerButton.Visible)
+            if (!_showEyedropColorPicker)
             {
                 innerTableLayoutPanel1.ColumnStyles[2].Width = 0.0f;
             }

@@ -25,7 +25,7 @@ namespace Seagull.ColorPicker
         /// integer RGB.
         /// </summary>
         private bool _setHueSilently;
-        private Color _nubColor;
+        private Color _nubColor = Color.Black;
         private System.ComponentModel.IContainer components;
 
         public delegate void ColorChangedEventHandler(object sender, ColorChangedEventArgs args);
@@ -325,6 +325,7 @@ namespace Seagull.ColorPicker
 
                 g.FillPolygon(brush, pts);
                 g.DrawPolygon(borderPen, pts);
+                brush.Dispose();
             }
         }
 
@@ -354,9 +355,9 @@ namespace Seagull.ColorPicker
                     break;
             }
 
-            // Full channel maps to the left edge: a 100-pixel track (client width 109) with hue 90
-            // gives percent 0.25 and position 75.
-            this._position = (GetAvailableWidth() - 8) - Round((GetAvailableWidth() - 8) * percent);
+            // Full channel maps to the left edge, on the same scale as ResetHSLRGB: client width 109
+            // (positions 0 to 99) with hue 90 gives percent 0.25 and position 74.
+            this._position = (GetAvailableWidth() - 9) - Round((GetAvailableWidth() - 9) * percent);
         }
 
         /// <summary>

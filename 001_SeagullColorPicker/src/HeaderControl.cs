@@ -205,6 +205,9 @@ namespace Seagull.ColorPicker
                         brush,
                         _expandRectangle,
                         rightFormat);
+
+                    format.Dispose();
+                    rightFormat.Dispose();
                 }
             }
 
@@ -237,6 +240,7 @@ namespace Seagull.ColorPicker
         /// <param name="e">Parameter.</param>
         protected override void OnLostFocus(EventArgs e)
         {
+            base.OnLostFocus(e);
             this.Invalidate();
         }
 
@@ -346,7 +350,8 @@ namespace Seagull.ColorPicker
             }
 
             // When advanced, we need more width than the minimum width expand tab to display correctly, so we should re-call this method.
-            if (_expandRectangle.Width < _minimumWidthExpandTab)
+            // Once the tab size has been recalculated, another call would give the same width, so it stops there.
+            if (_expandRectangle.Width < _minimumWidthExpandTab && !forceCalculateTabSize)
             {
                 EvaluateTabCoordinates(availableSize, startingPoint, forceCalculateTabSize: true);
             }

@@ -31,7 +31,8 @@ namespace Seagull.ColorPicker
             this.colorBookComboBox = new System.Windows.Forms.ComboBox();
             this.colorDataListBox = new System.Windows.Forms.ListBox();
             this.colorSearchTextBox = new System.Windows.Forms.TextBox();
-            this.colorBookComboBoxItemToolTip = new System.Windows.Forms.ToolTip();
+            this.components = new System.ComponentModel.Container();
+            this.colorBookComboBoxItemToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -322,6 +322,8 @@ namespace Seagull.ColorPicker
                                 // Changing the combo box reloads the list box through its handler,
                                 // so the colour's index is looked up only afterwards.
                                 colorBookComboBox.SelectedIndex = colorBookComboBox.Items.IndexOf(colorBook);
+                                // The handler's own lookup cleared the flag; this selection is still programmatic.
+                                _isUpdating = true;
                                 colorDataListBox.SelectedIndex = colorDataListBox.Items.IndexOf(matchingColor);
                                 _isUpdating = false;
                                 return;

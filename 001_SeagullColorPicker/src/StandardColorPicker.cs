@@ -297,7 +297,7 @@ namespace Seagull.ColorPicker
                 {
                     SelectedColor.SetHSL(hue, saturation, lightness);
                 }
-                else
+                else if (SelectedColor.ColorModel != ManagedColorData.ColorModelType.ColorModelLab)
                 {
                     // Nothing needs to be set if color model is Lab, since setting rgb in lab mode
                     // is not supported

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Seagull.ColorPicker;
@@ -119,22 +120,63 @@ namespace Seagull.Tests.ColorPicker
             }
         }
 
-        [Fact]
-        public void CustomSliderDragsAndTheOtherSlidersFollow()
+        [Theory]
+        [InlineData(-20, -24)] // the nub centred under the cursor
+        [InlineData(50, -10)]  // past the end: the nub stops at the end of the track
+        public void CustomSliderDragsAndTheOtherSlidersFollow(int dropFromRight, int nubFromRight)
         {
             using (var host = new Host())
             {
                 var sliders = Ui.Field<ColorSliderHorizontal[]>(host.Open(Mode.Custom, "customColorPicker"), "sliders");
                 var hue = sliders[(int)ColorPickerUtility.ColorSliderColorMode.Hue];
                 Ui.Call(hue, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 10, 0));
-                Ui.Call(hue, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, hue.Width - 20, 10, 0));
-                Ui.Call(hue, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, hue.Width - 20, 10, 0));
+                Ui.Call(hue, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, hue.Width + dropFromRight, 10, 0));
+                Ui.Call(hue, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, hue.Width + dropFromRight, 10, 0));
+                Assert.Equal(hue.Width + nubFromRight, hue.Position);
+                using (var bitmap = new Bitmap(hue.Width, hue.Height))
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(Color.White);
+                    Ui.Call(hue, "OnPaint", new PaintEventArgs(graphics, hue.ClientRectangle));
+                    Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(hue.Position + 4, 2).ToArgb());
+                }
 
                 Assert.Equal(2, host.Picks.Count);
                 Assert.Equal(Mode.Custom, host.Picks[1].SelectionMode);
                 Assert.Equal((uint)hue.ColorRGB.ToArgb() & 0xFFFFFF, host.Picker.SelectedColor.RGB);
                 Assert.NotEqual(0x0090BFu, host.Picker.SelectedColor.RGB);
                 Assert.All(sliders, slider => Assert.Equal(hue.ColorRGB.ToArgb(), slider.ColorRGB.ToArgb()));
+            }
+        }
+
+        [Fact]
+        public void EyedropperHiddenByTheHostStaysHiddenOnEveryTab()
+        {
+            using (var host = new Host())
+            {
+                host.Picker.ShowEyedropColorPicker = false;
+                var button = host.Part<Button>("eyeDropColorPickerButton");
+                host.Open(Mode.Pantone, "pantoneColorPicker");
+                Assert.False(button.Visible);
+                host.Open(Mode.Document, "documentColorPicker");
+                host.Open(Mode.Custom, "customColorPicker");
+                Assert.False(button.Visible);
+            }
+        }
+
+        [Fact]
+        public void NarrowTabStripPaintsAndItsTabsClick()
+        {
+            var header = new HeaderControl();
+            using (Ui.Host(header, 170, 40))
+            {
+                using (var bitmap = new Bitmap(header.Width, header.Height))
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    Ui.Call(header, "OnPaint", new PaintEventArgs(graphics, header.ClientRectangle));
+                }
+                Ui.Call(header, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.Width / 2 + 10, 10, 0));
+                Assert.Equal(Mode.Pantone, header.SelectionMode);
             }
         }
 
