@@ -24,7 +24,7 @@ namespace Seagull.Framework.Interop
             try
             {
                 Marshal.WriteInt32(input, escape);
-                return Module1.ExtEscape(hDC, QUERYESCSUPPORT, sizeof(int), input, 0, IntPtr.Zero) > 0;
+                return NativeMethods.ExtEscape(hDC, QUERYESCSUPPORT, sizeof(int), input, 0, IntPtr.Zero) > 0;
             }
             finally
             {

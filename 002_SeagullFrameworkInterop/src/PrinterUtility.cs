@@ -23,7 +23,7 @@ namespace Seagull.Framework.Interop
 
                 if (hPrn != IntPtr.Zero)
                 {
-                    hDC = Module1.CreateDCW(IntPtr.Zero, printname, IntPtr.Zero, IntPtr.Zero);
+                    hDC = NativeMethods.CreateDCW(IntPtr.Zero, printname, IntPtr.Zero, IntPtr.Zero);
 
                     if (hDC != IntPtr.Zero)
                     {
@@ -31,22 +31,22 @@ namespace Seagull.Framework.Interop
                         {
                             // A call with no output buffer returns the byte count the driver
                             // needs; zero or negative leaves nRet at -1.
-                            int size = Module1.ExtEscape(hDC, 11023, 0, IntPtr.Zero, 0, IntPtr.Zero);
+                            int size = NativeMethods.ExtEscape(hDC, 11023, 0, IntPtr.Zero, 0, IntPtr.Zero);
                             if (size > 0)
                             {
-                                IntPtr cap = Module1.AllocateMemory((uint)size);
+                                IntPtr cap = NativeMethods.AllocateMemory((uint)size);
                                 // The first 16 bits of the buffer carry its size to the driver
                                 // before the escape fills it; sizes above 32767 wrap when cast to
                                 // short.
                                 Marshal.WriteInt16(cap, (short)size);  // write size
-                                Module1.ExtEscape(hDC, 11023, 0, IntPtr.Zero, size, cap);
+                                NativeMethods.ExtEscape(hDC, 11023, 0, IntPtr.Zero, size, cap);
                                 // Offset 18 is read as an unsigned 16-bit value, so the result is
                                 // 0 to 65535 and never -1 once this line runs.
                                 nRet = (ushort)Marshal.ReadInt16(cap, 18);
-                                Module1.FreeMemory(cap);
+                                NativeMethods.FreeMemory(cap);
                             }
                         }
-                        else if (PrinterSupportsEscape(hDC, 11000) && Module1.ExtEscape(hDC, 11000, 0, IntPtr.Zero, 0, IntPtr.Zero) > 0)  // Resort to QUERYESCSUPPORT
+                        else if (PrinterSupportsEscape(hDC, 11000) && NativeMethods.ExtEscape(hDC, 11000, 0, IntPtr.Zero, 0, IntPtr.Zero) > 0)  // Resort to QUERYESCSUPPORT
                         {
                             // Reached only when escape 11023 is unsupported but QUERYESCSUPPORT
                             // (11000) itself answers a positive value.
@@ -66,12 +66,12 @@ namespace Seagull.Framework.Interop
                 // were created from.
                 if (hDC != IntPtr.Zero)
                 {
-                    Module1.DeleteDC(hDC);
+                    NativeMethods.DeleteDC(hDC);
                 }
 
                 if (hPrn != IntPtr.Zero)
                 {
-                    Module1.ClosePrinter(hPrn);
+                    NativeMethods.ClosePrinter(hPrn);
                 }
 
                 if (printname != IntPtr.Zero)
@@ -102,7 +102,7 @@ namespace Seagull.Framework.Interop
                 if (hPrn != IntPtr.Zero)
                 {
                     // Create a DC.
-                    hDC = Module1.CreateDCW(IntPtr.Zero, szPrinterName, IntPtr.Zero, IntPtr.Zero);
+                    hDC = NativeMethods.CreateDCW(IntPtr.Zero, szPrinterName, IntPtr.Zero, IntPtr.Zero);
 
                     if (hDC == IntPtr.Zero)
                     {
@@ -118,13 +118,13 @@ namespace Seagull.Framework.Interop
 
                     // Only a result of exactly 4 lets the capability query proceed; any other
                     // value returns zero.
-                    if (Module1.ExtEscape(hDC, 11000, 0, IntPtr.Zero, 0, IntPtr.Zero) != 4)  // special case where GETCAPABILITIES is not supported
+                    if (NativeMethods.ExtEscape(hDC, 11000, 0, IntPtr.Zero, 0, IntPtr.Zero) != 4)  // special case where GETCAPABILITIES is not supported
                     {
                         return IntPtr.Zero;
                     }
 
                     // The size query comes first so the buffer matches what the driver will write.
-                    int capLength = Module1.ExtEscape(hDC, 11002, 0, IntPtr.Zero, 0, IntPtr.Zero);
+                    int capLength = NativeMethods.ExtEscape(hDC, 11002, 0, IntPtr.Zero, 0, IntPtr.Zero);
 
                     if (capLength <= 0)
                     {
@@ -132,10 +132,10 @@ namespace Seagull.Framework.Interop
                     }
 
                     // Allocate memory to hold the capability data.
-                    pCapBytes = Module1.AllocateMemory((uint)capLength);
+                    pCapBytes = NativeMethods.AllocateMemory((uint)capLength);
                     // The returned block is owned by the caller, who must free it; hPrn and hDC
                     // are handed back by ref and are not closed here.
-                    Module1.ExtEscape(hDC, 11002, 0, IntPtr.Zero, capLength, pCapBytes);
+                    NativeMethods.ExtEscape(hDC, 11002, 0, IntPtr.Zero, capLength, pCapBytes);
 
                     return pCapBytes;
                 }   // if hprn != IntPtr.Zero

@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 
 namespace Seagull.Framework.Interop
 {
-    /// <summary>Module1 holds the GDI and spooler calls and the memory helpers of the printer queries</summary>
-    internal static class Module1
+    /// <summary>NativeMethods holds the GDI and spooler calls and the memory helpers of the printer queries</summary>
+    internal static class NativeMethods
     {
         /// <summary>CreateDCW creates a device context for the named device (LPCWSTR arguments)</summary>
         [DllImport("gdi32.dll", CharSet = CharSet.Unicode)]
@@ -33,5 +33,5 @@ namespace Seagull.Framework.Interop
         {
             Marshal.FreeHGlobal(memory);
         }
-    }   // Module1
+    }   // NativeMethods
 }
