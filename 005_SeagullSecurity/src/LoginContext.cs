@@ -22,7 +22,7 @@ namespace Seagull.Security
         /// Reverts the thread identity before closing the token it came from. Clearing both fields
         /// stops a second call from reverting or closing the handle again.
         /// </summary>
-        private unsafe void dd()
+        private void ReleaseToken()
         {
             if (_impersonating)
             {
@@ -37,7 +37,7 @@ namespace Seagull.Security
         }
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public unsafe bool ImpersonateUser()
+		public bool ImpersonateUser()
         {
             // With no token held, returns false and leaves the impersonation state unchanged.
             if (_token == IntPtr.Zero)
@@ -45,7 +45,7 @@ namespace Seagull.Security
                 return false;
             }
 
-            if (SecurityBase.ImpersonateUser((void*) _token))
+            if (SecurityBase.ImpersonateUser(_token))
             {
                 _impersonating = true;
                 return true;
@@ -63,12 +63,12 @@ namespace Seagull.Security
             }
         }
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Only the explicit Dispose path releases anything; false does nothing.
-			if (s)
+			if (disposing)
 			{
-				dd();
+				ReleaseToken();
 			}
 		}
 

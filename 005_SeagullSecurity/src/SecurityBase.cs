@@ -19,9 +19,9 @@ namespace Seagull.Security
 		/// <summary>
 		/// Makes the calling thread act as the user of the given logon token.
 		/// </summary>
-		public static unsafe bool ImpersonateUser(void* token)
+		public static bool ImpersonateUser(IntPtr token)
 		{
-			return ImpersonateLoggedOnUser((IntPtr) token);
+			return ImpersonateLoggedOnUser(token);
 		}
 
 		/// <summary>
