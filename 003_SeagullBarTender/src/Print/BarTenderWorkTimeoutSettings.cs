@@ -77,10 +77,10 @@ namespace Seagull.BarTender.Print
             
             // Unset or unparsable leaves WorkInBetweenTimeout null, so GetWorkInBetweenTimeout
             // returns the caller's default.
-            var isWorkInBetweenTimeoutDefined = GetIntEvnvironmentVariable("SGO_BarTenderWorkTimeout__InBetweenSeconds");
-            if (isWorkInBetweenTimeoutDefined != null)
+            var workInBetweenTimeoutSeconds = GetIntEvnvironmentVariable("SGO_BarTenderWorkTimeout__InBetweenSeconds");
+            if (workInBetweenTimeoutSeconds != null)
             {
-                WorkInBetweenTimeout = TimeSpan.FromSeconds(isWorkInBetweenTimeoutDefined.Value);
+                WorkInBetweenTimeout = TimeSpan.FromSeconds(workInBetweenTimeoutSeconds.Value);
             }
             
             var enableDetectionWhenDebuggerAttachedBarTender

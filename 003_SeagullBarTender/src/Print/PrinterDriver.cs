@@ -17,13 +17,13 @@ namespace Seagull.BarTender.Print
             {
                 // DriverDate is parsed with en-US rules regardless of the current culture; an
                 // unparsable or missing date gives DateTime.MinValue.
-                DateTime utcDateTime = DateTime.MinValue; // Make sure Date is always set.
+                DateTime driverDate = DateTime.MinValue; // Make sure Date is always set.
 
                 return DateTime.TryParse(
                     _printer.DriverDate,
                     CultureInfo.GetCultureInfo("en-US"),
                     DateTimeStyles.None,
-                    out utcDateTime) ? utcDateTime : DateTime.MinValue;
+                    out driverDate) ? driverDate : DateTime.MinValue;
             }
         }
         public string Version
