@@ -82,15 +82,15 @@ namespace Seagull.BarTender.Print.PrintServer
                 {
                     // Reading Result blocks until the start task ends and rethrows its failure,
                     // which WaitAll then collects.
-                    int engine = item.Result.ProcessId;
+                    int processId = item.Result.ProcessId;
                     try
                     {
                         item.Result.Dispose();
-                        _log.Info(string.Format("The pre-created engine '{0}' is disposed.", engine), Array.Empty<object>());
+                        _log.Info(string.Format("The pre-created engine '{0}' is disposed.", processId), Array.Empty<object>());
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        _log.Warning(string.Format("The pre-created engine '{0}' cannot be disposed. {1}", engine, ex2.Message), Array.Empty<object>());
+                        _log.Warning(string.Format("The pre-created engine '{0}' cannot be disposed. {1}", processId, ex.Message), Array.Empty<object>());
                         throw;
                     }
                 }));
