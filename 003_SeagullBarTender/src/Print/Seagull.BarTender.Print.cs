@@ -391,8 +391,8 @@ namespace Seagull.BarTender.SystemDatabase
 		Sent,
 		Sent_PrintedVerified,
 		/// <summary>
-		/// The explicit 7 equals the implicit value here; members after it continue from 8, so
-		/// inserting a member above would shift every later stored value.
+		/// The explicit 7 is the value Sent_PrintedVerified already has, so the two names are one
+		/// value; members after it continue from 8.
 		/// </summary>
 		Sent_Printed = 7,
 		Error,

@@ -150,8 +150,8 @@ namespace Seagull.BarTender.Print
             set
             {
                 // The handle is narrowed to int before the cast to uint, so on a 64-bit process a
-                // handle outside the 32-bit range throws OverflowException in a checked context or
-                // silently loses its high bits otherwise.
+                // handle outside the 32-bit range throws OverflowException or loses its high bits,
+                // as the runtime's IntPtr-to-int conversion does; a checked context changes nothing.
                 m_btApp.ParentWindow = (uint)(int)value;
             }
         }
