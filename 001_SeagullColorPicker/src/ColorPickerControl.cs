@@ -43,7 +43,7 @@ namespace Seagull.ColorPicker
             {
                 // Set the state of the control
                 // Allow NoneOrAuto color through to clear the current selection
-                if ((value == (Seagull.ColorUtility.ManagedColorData)null) ||
+                if ((value == null) ||
                     (!value.Equals(_selectedColor)))
                 {
                     // Updating the color, fire an SelectedColorChanged event, if we
@@ -62,7 +62,7 @@ namespace Seagull.ColorPicker
 
                         // The None/Auto toggle mirrors the new selection, so a NoneOrAuto color
                         // leaves it pressed.
-                        colorOptionCheckBox.Checked = (_selectedColor != (ManagedColorData)null &&
+                        colorOptionCheckBox.Checked = (_selectedColor != null &&
                             _selectedColor.NoneOrAuto == true);
 
                         if (SelectedColorChanged != null)
@@ -243,7 +243,7 @@ namespace Seagull.ColorPicker
         /// <param name="initialColor">Color to be the initial selection</param>
         public void SetInitialColor(Seagull.ColorUtility.ManagedColorData initialColor)
         {
-            colorOptionCheckBox.Checked = (initialColor != (ManagedColorData)null &&
+            colorOptionCheckBox.Checked = (initialColor != null &&
                 initialColor.NoneOrAuto == true);
             // Each picker gets its own copy so edits in one do not alter another's color or
             // _currentColorInUse.
@@ -564,7 +564,7 @@ namespace Seagull.ColorPicker
             SelectedColor = color;
             // The toggle checked or unchecked itself on the click: it shows the selection again, also
             // when the licence callback refused the color.
-            colorOptionCheckBox.Checked = _selectedColor != (ManagedColorData)null && _selectedColor.NoneOrAuto;
+            colorOptionCheckBox.Checked = _selectedColor != null && _selectedColor.NoneOrAuto;
         }
 
         private void EyeDropColorPickerButtonClicked(object sender, EventArgs e)
