@@ -455,7 +455,7 @@ namespace Seagull.ColorPicker
                     // Outside Standard mode there is no basic/advanced split, so a fixed 220-pixel
                     // right column is used.
                     hyperLinkTableLayoutPanel.ColumnStyles[0].Width = 100.0f;
-                    hyperLinkTableLayoutPanel.ColumnStyles[2].Width = 220.0f;
+                    hyperLinkTableLayoutPanel.ColumnStyles[2].Width = ColorPickerUtility.DefaultAdvancedPanelWidth;
                 }
 
                 hyperLinkTableLayoutPanel.ColumnStyles[1].SizeType = SizeType.Absolute;

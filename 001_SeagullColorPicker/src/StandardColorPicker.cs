@@ -214,7 +214,7 @@ namespace Seagull.ColorPicker
                     // HexColorSelector (which was selected in basic mode) shouldn't shrink width during transition
                     // If column widths [hexColorSelector and advancedColorPickerControl] have already reached a ratio (possible in basic mode), stop adjusting
                     tableLayoutPanel1.ColumnStyles[2].Width = percentComplementOfCWidth <= percentOfWidth ? widthOfComplementInPx
-                        : 220F;
+                        : ColorPickerUtility.DefaultAdvancedPanelWidth;
                 }
                 else
                 {
@@ -223,7 +223,7 @@ namespace Seagull.ColorPicker
                     
                     // Adjust column widths if advanced is selected to adjust co-relation b/w advanced and basic
                     tableLayoutPanel1.ColumnStyles[2].SizeType = SizeType.Absolute;
-                    tableLayoutPanel1.ColumnStyles[2].Width = 220F;
+                    tableLayoutPanel1.ColumnStyles[2].Width = ColorPickerUtility.DefaultAdvancedPanelWidth;
                 }
 
                 // Set in both advanced branches so the separator reappears after basic mode set it
