@@ -108,12 +108,10 @@ namespace Seagull.ColorPicker
         /// <returns>A configured ManagedColorData.</returns>
         public static ManagedColorData CreateManagedColorDataFromRgb(uint rgbValue)
         {
-            ManagedColorData result = new ManagedColorData()
+            return new ManagedColorData()
             {
                 RGB = rgbValue,
             };
-
-            return result;
         }
 
         /// <summary>
