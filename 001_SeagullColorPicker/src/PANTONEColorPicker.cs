@@ -515,13 +515,13 @@ namespace Seagull.ColorPicker
             colorDataListBox.Items.Clear();
 
             // Add the new search results.
-            var colorBooks = SearchPANTONEColorBooks(colorSearchTextBox.Text);
-            if (colorBooks.Any())
+            var searchResults = SearchPANTONEColorBooks(colorSearchTextBox.Text);
+            if (searchResults.Any())
             {
-                colorDataListBox.Items.AddRange(colorBooks.ToArray());
+                colorDataListBox.Items.AddRange(searchResults.ToArray());
 
                 // Check if the result contains colors from multiple color books.
-                var searchAcrossColorBooks = colorBooks.Any(colorBook => colorBook.ColorLibraryName != colorBooks[0].ColorLibraryName);
+                var searchAcrossColorBooks = searchResults.Any(colorData => colorData.ColorLibraryName != searchResults[0].ColorLibraryName);
 
                 // If the results contains colors from multiple color books
                 // then display results with color book name.
@@ -539,7 +539,7 @@ namespace Seagull.ColorPicker
                     foreach (PANTONEColorBook colorBook in colorBookComboBox.Items)
                     {
                         // Unlike other lookups this comparison is case-sensitive.
-                        if (colorBook.ColorLibraryName.Equals(colorBooks[0].ColorLibraryName))
+                        if (colorBook.ColorLibraryName.Equals(searchResults[0].ColorLibraryName))
                         {
                             colorBookComboBox.SelectedItem = colorBook;
                             break;
