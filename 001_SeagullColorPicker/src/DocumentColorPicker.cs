@@ -67,7 +67,7 @@ namespace Seagull.ColorPicker
             set
             {
                 _documentColors = value;
-                InitializeListView();
+                InitializeListBox();
             }
         }
 
@@ -93,7 +93,7 @@ namespace Seagull.ColorPicker
         /// Clears before the null check so that assigning null also empties the list. The current
         /// color is reselected last, since clearing the items drops the old selection.
         /// </summary>
-        private void InitializeListView()
+        private void InitializeListBox()
         {
             documentColorsListBox.Items.Clear();
 
