@@ -117,9 +117,9 @@ namespace Seagull.ColorPicker
         /// <summary>
         /// Create a ManagedColorData from a HSL value.
         /// </summary>
-        /// <param name="hue">The Hue value (in ]0,360[).</param>
-        /// <param name="saturation">The saturation (in [0,1]).</param>
-        /// <param name="lightness">The lightness (in [0,1]).</param>
+        /// <param name="hue">The Hue value (in [0,360]).</param>
+        /// <param name="saturation">The saturation (in [0,100]).</param>
+        /// <param name="lightness">The lightness (in [0,100]).</param>
         /// <returns>A configured ManagedColorData.</returns>
         public static ManagedColorData CreateManagedColorDataFromHsl(double hue, double saturation, double lightness)
         {
