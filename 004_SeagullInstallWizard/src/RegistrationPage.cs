@@ -58,17 +58,17 @@ namespace Seagull.InstallWizard
             // UseShellExecute hands the URL to the shell, which opens it with the default handler.
             // WaitForExit waits at most 500 ms. Any failure to start is ignored, so the page stays
             // usable.
-            Process eh = new Process();
+            Process registrationProcess = new Process();
             try
             {
-                eh.StartInfo.UseShellExecute = true;
-                eh.StartInfo.FileName = @"http://www.vendor.example/aspx/Registration.aspx";
-                eh.Start();
-                eh.WaitForExit(500);
+                registrationProcess.StartInfo.UseShellExecute = true;
+                registrationProcess.StartInfo.FileName = @"http://www.vendor.example/aspx/Registration.aspx";
+                registrationProcess.Start();
+                registrationProcess.WaitForExit(500);
             }
             catch
             { }
-            eh.Dispose();
+            registrationProcess.Dispose();
         }
         #endregion
     }
