@@ -127,7 +127,7 @@ namespace Seagull.InstallWizard
             Wizard.BackEnabled = false;
             Wizard.NextButtonToFinished();
             Wizard.ToggleCancelButton(false);
-            InstallWizard.ShowWindow(Context.WaitDialogProcessName, 0);
+            InstallWizard.ShowWindow(Context.WaitDialogProcessName, (int)InstallWizard.WindowShow.Hide);
         }
 
         protected override void Dispose(bool disposing)

@@ -29,7 +29,7 @@ namespace Seagull.InstallWizard
             Wizard.BackEnabled = false;
             Wizard.NextButtonToFinished();
             Wizard.ToggleCancelButton(false);
-            InstallWizard.ShowWindow(Context.WaitDialogProcessName, 0);
+            InstallWizard.ShowWindow(Context.WaitDialogProcessName, (int)InstallWizard.WindowShow.Hide);
         }
 
         public override Boolean OnNext()

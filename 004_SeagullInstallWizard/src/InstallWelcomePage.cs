@@ -317,7 +317,7 @@ namespace Seagull.InstallWizard
             this.checkBoxInstallOptions_CheckedChanged(null, null);
 
             // Hide the status window area if we want to "jump" to this position:
-            InstallWizard.ShowWindow(Context.WaitDialogProcessName, 0);
+            InstallWizard.ShowWindow(Context.WaitDialogProcessName, (int)InstallWizard.WindowShow.Hide);
         }
         
         private void linkLabelLicenseAgreement_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

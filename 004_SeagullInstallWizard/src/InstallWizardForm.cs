@@ -109,7 +109,7 @@ namespace Seagull.InstallWizard
             resources.ApplyResources(this.buttonBack, "buttonBack");
             resources.ApplyResources(this, "$this");
 
-            InstallWizard.ShowWindow(Context.WaitDialogProcessName, 0);
+            InstallWizard.ShowWindow(Context.WaitDialogProcessName, (int)InstallWizard.WindowShow.Hide);
             // Brings the wizard to the front after the wait dialog's window is handled.
             this.BringToFront();
 

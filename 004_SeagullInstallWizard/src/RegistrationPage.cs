@@ -47,7 +47,7 @@ namespace Seagull.InstallWizard
             // The Cancel button is turned off while this page is shown, and nothing on this page
             // turns it back on.
             Wizard.ToggleCancelButton(false);
-            InstallWizard.ShowWindow(Context.WaitDialogProcessName, 0);
+            InstallWizard.ShowWindow(Context.WaitDialogProcessName, (int)InstallWizard.WindowShow.Hide);
         }
 
         /// <summary>
