@@ -518,7 +518,7 @@ namespace Seagull.InstallWizard
         /// </summary>
         private void textBoxConfirmPassword_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Wizard.ClickNextForUser();
             }
