@@ -426,45 +426,38 @@ namespace Seagull.InstallWizard
         private List<IISComponent> FindMissingIISComponents()
         {
             List<IISComponent> missingComponents = new List<IISComponent>();
-            IISComponent missingComponent;
 
             switch (Environment.OSVersion.Version.Major)
             {
                 case 6:
                     if (!CheckRegistryForIISComponent("ISAPIExtensions"))
                     {
-                        missingComponent = IISComponent.ISAPIExtensions;
-                        missingComponents.Add(missingComponent);
+                        missingComponents.Add(IISComponent.ISAPIExtensions);
                     }
 
                     if (!CheckRegistryForIISComponent("ISAPIFilter"))
                     {
-                        missingComponent = IISComponent.ISAPIFilters;
-                        missingComponents.Add(missingComponent);
+                        missingComponents.Add(IISComponent.ISAPIFilters);
                     }
 
                     if (!CheckRegistryForIISComponent("StaticContent"))
                     {
-                        missingComponent = IISComponent.StaticContent;
-                        missingComponents.Add(missingComponent);
+                        missingComponents.Add(IISComponent.StaticContent);
                     }
 
                     if (!CheckRegistryForIISComponent("DefaultDocument"))
                     {
-                        missingComponent = IISComponent.DefaultDocument;
-                        missingComponents.Add(missingComponent);
+                        missingComponents.Add(IISComponent.DefaultDocument);
                     }
 
                     if (!CheckRegistryForIISComponent("ASPNET"))
                     {
-                        missingComponent = IISComponent.AspNet;
-                        missingComponents.Add(missingComponent);
+                        missingComponents.Add(IISComponent.AspNet);
                     }
 
                     if (!CheckRegistryForIISComponent("NetFxExtensibility"))
                     {
-                        missingComponent = IISComponent.NetExtensibility;
-                        missingComponents.Add(missingComponent);
+                        missingComponents.Add(IISComponent.NetExtensibility);
                     }
 
                     // These read the same values as the AspNet and NetExtensibility checks above,
@@ -473,14 +466,12 @@ namespace Seagull.InstallWizard
                     {
                         if (!CheckRegistryForIISComponent("ASPNET"))
                         {
-                            missingComponent = IISComponent.AspNet35;
-                            missingComponents.Add(missingComponent);
+                            missingComponents.Add(IISComponent.AspNet35);
                         }
 
                         if (!CheckRegistryForIISComponent("NetFxExtensibility"))
                         {
-                            missingComponent = IISComponent.NetExtensibility35;
-                            missingComponents.Add(missingComponent);
+                            missingComponents.Add(IISComponent.NetExtensibility35);
                         }
                     }
 

@@ -165,10 +165,7 @@ namespace Seagull.InstallWizard
             // The version is built from major and minor only, so a build number such as 6.0.6002
             // still compares equal. CompareTo gives 0 only for 6.0. For example, 6.1 gives 1 and
             // skips the check.
-            Version v7 = new Version(6,0);
-            int i6 = vOS.CompareTo(v7);
-
-            if (i6 == 0 && Context.ISSystemDBSetToInstall)
+            if (vOS.CompareTo(new Version(6, 0)) == 0 && Context.ISSystemDBSetToInstall)
             {
                 try
                 {

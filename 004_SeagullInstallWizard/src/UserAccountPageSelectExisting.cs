@@ -128,10 +128,7 @@ namespace Seagull.InstallWizard
         #region Helper Functions
         private string[] parseUserInput(string username)
         {
-            string[] domainUser = new string[1] { string.Empty };            
-            domainUser = username.Split(("\\").ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-
-            return domainUser;
+            return username.Split(("\\").ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
         }
 
         private string findDomainOrLocalMachine()
