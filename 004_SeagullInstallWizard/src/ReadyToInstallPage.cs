@@ -99,7 +99,7 @@ namespace Seagull.InstallWizard
             {
                 // Matching is case-insensitive on the component name. A name not listed here adds
                 // no line to the summary.
-                switch (name.ToString().ToLower())
+                switch (name.ToLower())
                 {
                     case "alltranslations":
                         AppendDescriptionLine(Properties.Resources.ComponentAllTranslations);
